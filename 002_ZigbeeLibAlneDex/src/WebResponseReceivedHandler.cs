@@ -1,0 +1,4 @@
+namespace ZigbeeLib.AlneDex
+{
+    public delegate void WebResponseReceivedHandler(string result);
+}
