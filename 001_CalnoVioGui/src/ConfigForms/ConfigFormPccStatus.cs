@@ -2,8 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
-using CalnoVio.Forms.Config;
-using CalnoVio.Forms.Notifications;
 
 namespace CalnoVio.Gui.ConfigForms
 {

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using CalnoVio.Gui;
+using WebClient = CalnoVio.Gui.WebClient;
+using CalnoVio.Gui.ConfigForms;
+using CalnoVio.Gui.StatusForms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CalnoVio.Tests
+{
+    public class GuiTests
+    {
+        // One main window for the whole run, shown on its own UI thread as Program.Main does; it
+        // binds the log port 50506.
+        static readonly Lazy<FrmStart> window = new Lazy<FrmStart>(() =>
+        {
+            FrmStart form = null;
+            ManualResetEvent shown = new ManualResetEvent(false);
+            Thread ui = new Thread(() =>
+            {
+                form = new FrmStart();
+                form.Shown += (s, e) => shown.Set();
+                Application.Run(form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            shown.WaitOne();
+            return form;
+        });
+
+        static T OnUi<T>(Func<T> code)
+        {
+            return (T)window.Value.Invoke(code);
+        }
+
+        static Panel PanelMain
+        {
+            get { return (Panel)typeof(FrmStart).GetField("panelMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window.Value); }
+        }
+
+        static VConfigForm Panel(string name)
+        {
+            return PanelMain.Controls.Cast<VConfigForm>().First(f => f.Name == name);
+        }
+
+        static bool WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(50);
+            return condition();
+        }
+
+        static bool WaitForText(TextBox box, string part)
+        {
+            return WaitFor(() => OnUi(() => box.Text).Contains(part));
+        }
+
+        [Fact]
+        public void StartShowsLogInfoLoginAndConfigPanels()
+        {
+            string[] names = PanelMain.Controls.Cast<Control>().Select(c => c.Name).ToArray();
+            Assert.Equal(new[] { "StatusFormLogs", "StatusFormPccInfo", "FormConfigLogin" }, names.Take(3));
+            Assert.Contains("ConfigFormPccPrices", names);
+            Assert.Contains("ConfigFormSearchLogs", names);
+            Assert.False(Panel("ConfigFormPccPrices").Button.Available);
+        }
+
+        [Fact]
+        public void LoginShowsThePanelsOfTheRoleAndLogoutHidesThem()
+        {
+            FrmStart start = window.Value;
+            Auth auth = Auth.factory();
+
+            Assert.False(OnUi(() => auth.ConfigIniAuth("encargado", "otra")));
+            Assert.True(OnUi(() => auth.ConfigIniAuth("encargado", "encargado1")));
+            Assert.Equal("branch", start.UserProfile);
+            Assert.True(Panel("ConfigFormSearchLogs").Button.Available);
+            Assert.False(Panel("ConfigFormPccOther").Button.Available);
+
+            Assert.False(OnUi(() => auth.LocalAuth("oblanor", "otra")));
+            Assert.True(OnUi(() => auth.LocalAuth("oblanor", "<ADMIN_PASSWORD>")));
+            Assert.Equal("admin", start.UserProfile);
+            Assert.True(Panel("ConfigFormPccOther").Button.Available);
+
+            OnUi(() => { auth.LogOut(); return true; });
+            Assert.False(Panel("ConfigFormPccOther").Button.Available);
+            Assert.True(Panel("StatusFormPccInfo").Button.Available);
+        }
+
+        [Fact]
+        public void LogLinesReachTheLogPanel()
+        {
+            StatusFormLogs logs = (StatusFormLogs)Panel("StatusFormLogs");
+            using (TcpClient sender = new TcpClient("127.0.0.1", 50506))
+            {
+                byte[] lines = Encoding.UTF8.GetBytes("2026-12-13 10:00:00.0000|INFO|Test|primera\n2026-12-13 10:00:01.0000|WARN|Test|segunda\n");
+                sender.GetStream().Write(lines, 0, lines.Length);
+            }
+            ListBox list = (ListBox)logs.Controls["listLogs"];
+            Assert.True(WaitFor(() => OnUi(() => list.Items.Contains("2026-12-13 10:00:01.0000|WARN|Test|segunda"))));
+            Assert.Contains("2026-12-13 10:00:00.0000|INFO|Test|primera", OnUi(() => list.Items.Cast<string>().ToList()));
+        }
+
+        [Fact]
+        public void PanelSaysSoWhenTheServiceIsDown()
+        {
+            StatusFormPccInfo info = (StatusFormPccInfo)Panel("StatusFormPccInfo");
+            TextBox code = (TextBox)info.Controls.Find("txtPanel", true)[0];
+            TextBox visor = (TextBox)info.Controls.Find("txtMessageVisor", true)[0];
+            OnUi(() => { info.Button.PerformClick(); code.Text = "PCC001"; ((Button)info.Controls.Find("btnShowInfo", true)[0]).PerformClick(); return true; });
+            Assert.True(WaitForText(visor, "Versión de Inalámbrico"), OnUi(() => visor.Text));
+            Assert.StartsWith("ERROR", OnUi(() => visor.Text));
+        }
+
+        [Fact]
+        public void WebClientTurnsTheCallbackIntoAnAnswer()
+        {
+            TcpListener service = new TcpListener(IPAddress.Loopback, 50505);
+            service.Start();
+            string request = null;
+            Thread serve = new Thread(() =>
+            {
+                using (Socket socket = service.AcceptSocket())
+                {
+                    byte[] buffer = new byte[4096];
+                    request = Encoding.ASCII.GetString(buffer, 0, socket.Receive(buffer));
+                    string body = "callbackFunc({\"error\":false,\"message\":\"Info PCC009\",\"data\":{\"pcc\":\"PCC009\"},\"timestamp\":\"20261213100000\"})";
+                    socket.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n" + body));
+                }
+            });
+            serve.Start();
+            WebClient client = WebClient.factory();
+            List<string> seen = new List<string>();
+            WebClient.ResponseRecivedEventHandler handler = (s, a) => seen.Add(client.Command + ":" + a.data["pcc"]);
+            client.ResponseRecived += handler;
+            try
+            {
+                client.Clear();
+                client.Add("command", "info");
+                client.Add("pcc", "PCC009");
+                client.Add("plantilla", "a b|c");
+                HubAnswer answer = client.RetreiveJson();
+                Assert.False(answer.error);
+                Assert.Equal("Info PCC009", answer.message);
+                Assert.Equal(new[] { "info:PCC009" }, seen);
+                Assert.StartsWith("GET /?command=info&pcc=PCC009&plantilla=a%20b%7Cc HTTP/1.1", request);
+            }
+            finally
+            {
+                client.ResponseRecived -= handler;
+                serve.Join();
+                service.Stop();
+            }
+        }
+    }
+}
