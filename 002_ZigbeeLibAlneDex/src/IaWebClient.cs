@@ -8,7 +8,6 @@ using NLog;
 
 namespace ZigbeeLib.AlneDex
 {
-        public delegate void WebResponseReceivedHandler(string result);
         public class IaWebClient
         {
 

@@ -142,6 +142,7 @@ namespace ZigbeeLib.IaIntegSqlite
                     return ProcessCloseHose(pcc, frame);
                 case "CF":
                     return ProcessCloseEnd(pcc, frame);
+                case "VA":
                 case "VA_TEMP":
                     return ProcessValidation(pcc, frame);
                 default:
@@ -182,7 +183,7 @@ namespace ZigbeeLib.IaIntegSqlite
             }
             catch (SQLiteException dupex)
             {
-                if (dupex.ErrorCode == SQLiteErrorCode.Constraint)
+                if ((SQLiteErrorCode)dupex.ErrorCode == SQLiteErrorCode.Constraint)
                 {
                     // A repeated sale is answered NACK with code 02 but still returns true. Code
                     // 01 below is the only sale outcome that returns false.
@@ -249,7 +250,7 @@ namespace ZigbeeLib.IaIntegSqlite
             }
             catch (SQLiteException dupex)
             {
-                if (dupex.ErrorCode == SQLiteErrorCode.Constraint)
+                if ((SQLiteErrorCode)dupex.ErrorCode == SQLiteErrorCode.Constraint)
                 {
                     logger.Warn("Cierre de manguera repetido para el {0} en la cara {1} manguera {2}", pcc, data[4], data[5]);
                     Response = pcc + ";CI;NACK;" + data[10] + ";02";
@@ -292,7 +293,7 @@ namespace ZigbeeLib.IaIntegSqlite
             }
             catch (SQLiteException dupex)
             {
-                if (dupex.ErrorCode == SQLiteErrorCode.Constraint)
+                if ((SQLiteErrorCode)dupex.ErrorCode == SQLiteErrorCode.Constraint)
                 {
                     logger.Warn("Cierre Final repetido para el {0} con cosecutivo {1}", pcc, data[4]);
                     Response = pcc + ";CF;NACK;" + data[4] + ";02";
@@ -623,7 +624,7 @@ namespace ZigbeeLib.IaIntegSqlite
                 catch (SQLiteException ex)
                 {
                     if (j == 3) return;
-                    if(ex.ErrorCode == SQLiteErrorCode.CantOpen)logger.Warn("No fue posible eliminar los Registros de {0}, no se tiene acceso a la tabla ia_gassales",Name);
+                    if((SQLiteErrorCode)ex.ErrorCode == SQLiteErrorCode.CantOpen)logger.Warn("No fue posible eliminar los Registros de {0}, no se tiene acceso a la tabla ia_gassales",Name);
                     logger.Error("Ocurrio un error en SQLite al intentar eliminar Registros de un mes de antiguedad. , intento {1} de 3", ex.Message, (j+1));
                     
                     
