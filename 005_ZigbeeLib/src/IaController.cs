@@ -78,7 +78,9 @@ namespace ZigbeeLib
                 string line;
                 try
                 {
-                    line = Port.ReadLine().Trim();
+                    line = Port.ReadLine();
+                    if (line == null) break;
+                    line = line.Trim();
                 }
                 catch (TimeoutException)
                 {

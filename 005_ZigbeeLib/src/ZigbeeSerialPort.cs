@@ -1,25 +1,69 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.IO.Ports;
+using System.Text;
 
 namespace ZigbeeLib
 {
     /// <summary>
     /// Puerto serie del coordinador Zigbee. Cada paquete viaja como una linea terminada en "\n".
     /// </summary>
-    public class ZigbeeSerialPort : SerialPort
+    public class ZigbeeSerialPort
     {
+        private SerialPort serial;
+        private Stream stream;
+        private StreamReader reader;
+
+        public string PortName { get; private set; }
+        public int BaudRate { get; private set; }
+        public bool IsOpen { get { return stream != null; } }
+
         /// <summary>
         /// Se genera por cada paquete leido del puerto, antes de que el controlador lo procese
         /// </summary>
         public event PackageProcessedEventHandler PackageReceived;
 
         public ZigbeeSerialPort(string portName, int baudRate)
-            : base(portName, baudRate)
         {
-            NewLine = "\n";
-            ReadTimeout = 1000;
-            WriteTimeout = 5000;
+            PortName = portName;
+            BaudRate = baudRate;
+        }
+
+        /// <summary>
+        /// Abre el puerto. Una terminal sin lineas de modem (un pseudo-terminal) no admite las
+        /// senales que SerialPort fija al abrir; esa se abre como archivo.
+        /// </summary>
+        public void Open()
+        {
+            try
+            {
+                serial = new SerialPort(PortName, BaudRate);
+                serial.Open();
+                stream = serial.BaseStream;
+            }
+            catch (IOException)
+            {
+                if (!File.Exists(PortName)) throw;
+                stream = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite);
+            }
+            reader = new StreamReader(stream, Encoding.ASCII);
+        }
+
+        public void Close()
+        {
+            Stream closing = stream;
+            stream = null;
+            if (closing != null) closing.Close();
+            if (serial != null && serial.IsOpen) serial.Close();
+        }
+
+        /// <summary>
+        /// Lee el siguiente paquete; devuelve null cuando el puerto se cerro
+        /// </summary>
+        public string ReadLine()
+        {
+            return reader.ReadLine();
         }
 
         /// <summary>
@@ -27,13 +71,16 @@ namespace ZigbeeLib
         /// </summary>
         public void Send(string package)
         {
-            if (!IsOpen)
+            Stream output = stream;
+            if (output == null)
             {
                 throw new InvalidOperationException("El puerto " + PortName + " no esta abierto");
             }
+            byte[] bytes = Encoding.ASCII.GetBytes(package + "\n");
             lock (this)
             {
-                WriteLine(package);
+                output.Write(bytes, 0, bytes.Length);
+                output.Flush();
             }
         }
 

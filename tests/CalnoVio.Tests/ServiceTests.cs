@@ -49,6 +49,16 @@ namespace CalnoVio.Tests
             Assert.Equal(";CI;NACK;03", validation.Response);
         }
 
+        [Fact]
+        public void ElsavanRejectsSalesWhoseTotalDoesNotMatch()
+        {
+            ZigbeeLib.BelneRo.IntegrateElsavan elsavan = new ZigbeeLib.BelneRo.IntegrateElsavan();
+            Assert.True(elsavan.ValidateSale(Sale));
+            Assert.Throws<ZigbeeLib.Exceptions.InconsistentDataException>(() => elsavan.ValidateSale(Sale.Replace(";10000;", ";20000;")));
+            Assert.Equal(";NACK;123;03", elsavan.Response);
+            Assert.Throws<ZigbeeLib.Exceptions.InconsistentDataException>(() => elsavan.ValidateSale(Sale.Replace(";456;", ";;")));
+        }
+
         static IntegrateSqlite LocalDb(string file)
         {
             IniConfigSource config = new IniConfigSource();
