@@ -142,7 +142,8 @@ namespace ZigbeeLib
         /// <summary>
         /// Pasa la trama a cada integracion en su orden y devuelve la respuesta para el panel: la
         /// de la primera integracion que quede como final o, si ninguna, la ultima no vacia. La
-        /// respuesta va sin el codigo del panel.
+        /// respuesta va sin el codigo del panel. Los reportes de estado (CR) e inactividad (CC)
+        /// solo se informan: no llevan respuesta.
         /// </summary>
         public string ProcessIntegrations(string pcc, string frame)
         {
@@ -160,6 +161,7 @@ namespace ZigbeeLib
                     logger.Error("Error procesando {0} del {1} en {2}: {3}", type, pcc, integration.Name, e.Message);
                     continue;
                 }
+                if (type == "CR" || type == "CC") continue;
                 string response = integration.Response;
                 if (String.IsNullOrEmpty(response)) continue;
                 if (response.StartsWith(pcc)) response = response.Substring(pcc.Length);

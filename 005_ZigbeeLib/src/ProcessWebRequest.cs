@@ -482,6 +482,9 @@ namespace ZigbeeLib
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Without a transmission (no PCC, or no format from the integrations) the error
+            // answer of ProgramReceipt stays.
+            if (this.zTransmit == null) return;
             this.Controller.WebServer.ClientAnswer(this.zTransmit.message, false);
         }
 

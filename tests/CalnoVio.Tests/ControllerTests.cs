@@ -64,6 +64,9 @@ namespace CalnoVio.Tests
         public void Dispose()
         {
             socat.Kill();
+            socat.WaitForExit();
+            File.Delete(link + "-a");
+            File.Delete(link + "-b");
         }
 
         ZigbeeSerialPort Port()
@@ -93,8 +96,10 @@ namespace CalnoVio.Tests
                 Assert.Contains("PCC001", controller.PccList);
 
                 central.Final = false;
+                Send("PCC001;CR;ACK");
                 Send("PCC001;CI;20261213180000;20261213060000;1;1;2;1000000;1040000;3000000;3100000;11;0;2500;0;0;0;");
                 Assert.Equal(";ACK0;local", fromController.ReadLine().Substring(6));
+                Assert.Equal(new[] { "central:VE", "local:VE", "central:CR", "local:CR", "central:CI", "local:CI" }, seen);
 
                 Assert.True(controller.MakeRequest("server_time", new Dictionary<string, string>(), false));
                 Assert.Equal(";ACK0;central", controller.Response);
