@@ -60,10 +60,18 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Envia la peticion armada, avisa la respuesta a los paneles y la devuelve. Lanza una
-        /// excepcion cuando el servicio no contesta o no contesta un JSON.
+        /// Envia la peticion armada, avisa la respuesta a los paneles y la devuelve, una peticion a
+        /// la vez. Lanza una excepcion cuando el servicio no contesta o no contesta un JSON.
         /// </summary>
         public HubAnswer RetreiveJson()
+        {
+            lock (this)
+            {
+                return Retreive();
+            }
+        }
+
+        private HubAnswer Retreive()
         {
             StringBuilder query = new StringBuilder(url + "?");
             foreach (KeyValuePair<string, string> parameter in parameters)

@@ -20,6 +20,14 @@ namespace ZigbeeLib
 
         private string action;
         private string pcc;
+        /// <summary>
+        /// El comando web de la ultima peticion al panel, con el nombre que usa la interfaz
+        /// </summary>
+        private string command;
+        /// <summary>
+        /// El CDG que informo el ultimo panel consultado
+        /// </summary>
+        private string cdg = string.Empty;
         private ZigbeeTransmit zTransmit;
         public SmtpLogs Smtp = new SmtpLogs();
 
@@ -82,6 +90,7 @@ namespace ZigbeeLib
 
             if (parameters.ContainsKey("pcc")) pcc = parameters["pcc"];
             if (parameters.ContainsKey("dpu")) pcc = parameters["dpu"];
+            this.command = parameters["command"];
 
             ZigbeeTransmit Transmitter = new ZigbeeTransmit(pcc, this.Controller.Port);
 
@@ -104,16 +113,19 @@ namespace ZigbeeLib
                     Transmitter.Transmit(";CR;2;1;");
                     break;
 
+                case "get_price":
                 case "getPrice":
                     action = "Se solicitaron los precios en";
                     Transmitter.Transmit(";CR;2;D;");
                     break;
 
+                case "change_price":
                 case "changePrice":
                     action = String.Format("Se programo cambio de precios {0} para el {1}",parameters["prices"],parameters["date"]);
                     Transmitter.Transmit(String.Format(";CR;2;6;{0};{1};",parameters["date"],parameters["prices"]));
                     break;
 
+                case "status":
                 case "Status":
                     action = "Se solicito status a";
                     Transmitter.Transmit(";CR;2;G;");
@@ -124,12 +136,18 @@ namespace ZigbeeLib
                     Transmitter.Transmit(";CR;2;A;");
                     break;
 
+                case "info2":
+                    action = "Se solicito info del inalambrico a";
+                    Transmitter.Transmit(";CR;2;V;");
+                    break;
+
                 case "changeDate":
                     action = "Cambio de fecha en";
                     Transmitter.Transmit(String.Format(";CR;2;3;{0};",parameters["date"]));
                     
                     break;
 
+                case "set_printer":
                 case "setPrinter":
                     action = "Definir impresoras para";
 
@@ -138,6 +156,7 @@ namespace ZigbeeLib
                     break;
 
                 
+                case "set_cdg":
                 case "setCdg":
                     action = "Configuración de CDG";
 
@@ -145,8 +164,9 @@ namespace ZigbeeLib
                     if (!parameters.ContainsKey("prefix")) parameters["prefix"] = null;
                     if (!parameters.ContainsKey("start")) parameters["start"] = null;
                     if (!parameters.ContainsKey("end")) parameters["end"] = null;
+                    if (!parameters.ContainsKey("cdg2")) parameters["cdg2"] = null;
 
-                    Transmitter.Transmit(String.Format(";CR;2;C;{0};{1};{2};{3};", parameters["cdg"], parameters["prefix"], parameters["start"], parameters["end"]));
+                    Transmitter.Transmit(String.Format(";CR;2;C;{0};{1};{2};{3};{4};", parameters["cdg"], parameters["prefix"], parameters["start"], parameters["end"], parameters["cdg2"]));
 
                     break;
 
@@ -155,18 +175,21 @@ namespace ZigbeeLib
                     Transmitter.Transmit(";CR;2;K;");
                     break;
 
+                case "change_bill":
                 case "ChangeBill":
                     action = "Cambiando Consecutivo de Factura";
 
                     Transmitter.Transmit(String.Format(";CR;2;I;{0};",parameters["bill"]));
                     break;
 
+                case "change_receipt":
                 case "ChangeReceipt":
                     action = "Cambiando Consecutivo de Recibo";
 
                     Transmitter.Transmit(String.Format(";CR;2;H;{0};", parameters["receipt"]));
                     break;
 
+                case "set_config":
                 case "setConfig":
                     action = "Configuracion del panel del modo de funcionamiento";
                     
@@ -204,12 +227,14 @@ namespace ZigbeeLib
                     Transmitter.Transmit(parameters["cmd"]);
                     break;
 
+                case "change_mark":
                 case "ChangeMark":
                     action = "Cambiando Marca del Surtidor";
 
                     Transmitter.Transmit(String.Format(";CR;2;J;{0};", parameters["codMark"]));
                     break;
 
+                case "display_price":
                 case "DisplayPrice":
                     action = "Configurando pantallas";
 
@@ -251,6 +276,8 @@ namespace ZigbeeLib
                     return;
 
                 case "status":
+                    // Con un pcc es el estado del panel (Status); sin el, el del servicio
+                    if (parameters.ContainsKey("pcc") && parameters["pcc"] != "") goto default;
 
                     if (Controller.WebServer == null) 
                     {
@@ -263,6 +290,9 @@ namespace ZigbeeLib
                         result.Add("lastpackage", Controller.lastPackageReceivedDate.ToString("yyyyMMddHHmmss"));
                         result.Add("com", this.Controller.Port.PortName);
                         result.Add("isopen", this.Controller.Port.IsOpen.ToString());
+                        result.Add("version", typeof(IaController).Assembly.GetName().Version.ToString());
+                        result.Add("cdg", this.cdg);
+                        result.Add("pcc_list", String.Join(" ", this.Controller.PccList.ToArray()));
 
                         bool iserror = false;
 
@@ -462,6 +492,7 @@ namespace ZigbeeLib
                         if (e.Message.IndexOf("puerto") > 0) msg = msg + ".Porque " + e.Message;
                         
                         this.logger.Error(msg);
+                        this.Controller.WebServer.ClientAnswer(msg + " ", true, new Dictionary<string, string>() { { "pcc", pcc } });
                         this.logger.Trace(e.Message);
                     }
 
@@ -796,6 +827,10 @@ namespace ZigbeeLib
                                 data = this.ConstructResponseNumbering(parts, data);
                                 noCR = false;
                                 break;
+                            case "V":
+                                data = this.ConstructResponseInfo2(parts, data);
+                                noCR = false;
+                                break;
                         }
                         //mensaje Desconocido
                         if (noCR)
@@ -819,6 +854,12 @@ namespace ZigbeeLib
                             iserror = true;
                         }
                     }
+
+                    // La interfaz reconoce la respuesta por su comando: "GetPrice ..." si se proceso,
+                    // "... get_price ..." si no
+                    data["pcc"] = pccP.Pcc;
+                    msgbitacora = iserror ? String.Format("{0}: comando {1} en el {2}", msgbitacora, this.command, pccP.Pcc)
+                                          : String.Format("{0} {1}: {2}", PascalCase(this.command), pccP.Pcc, msgbitacora);
 
                     if (this.IsManual)
                         this.Controller.WebServer.ClientAnswer(msgbitacora + "\r\nRespuesta del Panel: " + pccP.ToString(), iserror, data);
@@ -891,11 +932,13 @@ namespace ZigbeeLib
                 data.Add("print1", parts[10]);
                 data.Add("print2", parts[11]);
                 data.Add("cdg", parts[12]);
+                this.cdg = parts[12];
                 data.Add("vfirmware", parts[13]);
                 data.Add("datefirmware", parts[14]);
                 data.Add("timefirmware", parts[15]);
                 if (parts.Length > 16) data.Add("mark", parts[16]);
                 if (parts.Length > 17) data.Add("ModeConfigPre", parts[17]);
+                if (parts.Length > 18) data.Add("cdg2", parts[18]);
             }
             catch (Exception e) {
                 this.logger.Error("Ocurrio un error procesando la respuesta de la peticion Info. Favor revisar bitacoras");
@@ -970,6 +1013,37 @@ namespace ZigbeeLib
             }
 
             return data;
+        }
+
+        private Dictionary<string, string> ConstructResponseInfo2(string[] parts, Dictionary<string, string> data) {
+            try
+            {
+                data.Add("command", "info2");
+                data.Add("vZegbee", parts[4]);
+                data.Add("Nsutidor", parts[5]);
+                data.Add("cdg2", parts[6]);
+            }
+            catch (Exception e)
+            {
+                this.logger.Error("Ocurrio un error procesando la respuesta de la peticion Info2. Favor revisar bitacoras");
+                this.logger.Trace(e.Message);
+            }
+
+            return data;
+        }
+
+        /// <summary>
+        /// "get_price" -> "GetPrice", "info" -> "Info"
+        /// </summary>
+        private static string PascalCase(string name)
+        {
+            if (String.IsNullOrEmpty(name)) return String.Empty;
+            StringBuilder pascal = new StringBuilder();
+            foreach (string word in name.Split('_'))
+            {
+                if (word.Length > 0) pascal.Append(Char.ToUpper(word[0])).Append(word.Substring(1));
+            }
+            return pascal.ToString();
         }
 
         private Dictionary<string, string> ConstructResponseNumbering(string[] parts, Dictionary<string, string> data) {

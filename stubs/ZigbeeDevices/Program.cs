@@ -27,7 +27,7 @@ namespace ZigbeeDevices
         public string Products = "12001200";
         public string Conf1 = "07", Conf2 = "01", ConfigPre = "0", Mark = "0";
         public string Print1 = "PRT001", Print2 = "PRT002";
-        public string Cdg = "1", Prefix = "FE";
+        public string Cdg = "1", Cdg2 = "0", Prefix = "FE", ZigbeeVersion = "ZB 2.4", PumpNumber = "1";
         public int RangeStart = 1, RangeEnd = 5000, NextBill = 1, NextReceipt = 1;
         public int[] Prices = { 9000, 9500, 8500, 8000, 8200, 9800, 10500, 11000, 4000, 0 };
         public string PendingDate; public int[] PendingPrices;
@@ -150,8 +150,11 @@ namespace ZigbeeDevices
                 switch (f[3])
                 {
                     case "A":
-                        Send(p.Code, string.Format(";CR;2;A;{0};{1};{2};{3};{4};{5};{6};{7};{8};1.2;20260101;1200;{9};{10};",
-                            p.Stamp(p.Now), p.Faces, p.Hoses, p.Products, p.Conf1, p.Conf2, p.Print1, p.Print2, p.Cdg, p.Mark, p.ConfigPre));
+                        Send(p.Code, string.Format(";CR;2;A;{0};{1};{2};{3};{4};{5};{6};{7};{8};1.2;20260101;1200;{9};{10};{11};",
+                            p.Stamp(p.Now), p.Faces, p.Hoses, p.Products, p.Conf1, p.Conf2, p.Print1, p.Print2, p.Cdg, p.Mark, p.ConfigPre, p.Cdg2));
+                        return;
+                    case "V":
+                        Send(p.Code, string.Format(";CR;2;V;{0};{1};{2};", p.ZigbeeVersion, p.PumpNumber, p.Cdg2));
                         return;
                     case "D":
                         Send(p.Code, string.Format(";CR;2;D;{0};{1};{2};", p.Faces, p.Hoses, string.Join(";", p.Prices)));
@@ -183,15 +186,21 @@ namespace ZigbeeDevices
                     case "3": p.ClockOffset = DateTime.ParseExact(f[4], "yyyyMMddHHmmss", CultureInfo.InvariantCulture) - DateTime.Now; break;
                     case "B": p.Print1 = f[4]; p.Print2 = f[5]; break;
                     case "C":
-                        p.Cdg = f[4];
+                        if (f[4] != "") p.Cdg = f[4];
                         if (f[5] != "") p.Prefix = f[5];
                         if (f[6] != "") { p.RangeStart = int.Parse(f[6]); p.NextBill = p.RangeStart; }
                         if (f[7] != "") p.RangeEnd = int.Parse(f[7]);
+                        if (f.Length > 9 && f[8] != "") p.Cdg2 = f[8];
                         break;
                     case "I": p.NextBill = int.Parse(f[4]); break;
                     case "H": p.NextReceipt = int.Parse(f[4]); break;
                     case "5":
-                        p.Faces = int.Parse(f[4]); p.Hoses = int.Parse(f[5]); p.Products = f[6]; p.Conf1 = f[7]; p.Conf2 = f[8];
+                        // An empty field leaves that setting as it is (mode and layout are sent apart).
+                        if (f[4] != "") p.Faces = int.Parse(f[4]);
+                        if (f[5] != "") p.Hoses = int.Parse(f[5]);
+                        if (f[6] != "") p.Products = f[6];
+                        if (f[7] != "") p.Conf1 = f[7];
+                        if (f[8] != "") p.Conf2 = f[8];
                         if (f.Length > 10 && f[9] != "") p.ConfigPre = f[9];
                         break;
                     case "J": p.Mark = f[4]; break;

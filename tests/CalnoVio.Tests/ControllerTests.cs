@@ -156,16 +156,21 @@ namespace CalnoVio.Tests
                 panel.Start();
 
                 Dictionary<string, string> info = AskService(50515, "command=info&pcc=PCC001");
+                Assert.StartsWith("Info PCC001", info["message"]);
+                Assert.Equal("PCC001", info["pcc"]);
                 Assert.Equal("2026/12/13 10:00:00", info["dateformat"]);
                 Assert.Equal("PRT001", info["print1"]);
                 Assert.Equal("5", info["mark"]);
-                Assert.Equal("3000", AskService(50515, "command=getPrice&pcc=PCC001")["price3"]);
-                Dictionary<string, string> status = AskService(50515, "command=Status&pcc=PCC001");
+                Assert.Equal("3000", AskService(50515, "command=get_price&pcc=PCC001")["price3"]);
+                Dictionary<string, string> status = AskService(50515, "command=status&pcc=PCC001");
+                Assert.StartsWith("Status PCC001", status["message"]);
                 Assert.Equal("1", status["statusface2"]);
                 Assert.Equal("1", status["session"]);
                 Assert.Equal("FE", AskService(50515, "command=numbering&pcc=PCC001")["prefix"]);
                 Assert.Equal("False", AskService(50515, "command=open&pcc=PCC001")["error"]);
-                Assert.Equal("True", AskService(50515, "command=close&pcc=PCC001")["error"]);
+                Dictionary<string, string> close = AskService(50515, "command=close&pcc=PCC001");
+                Assert.Equal("True", close["error"]);
+                Assert.Contains(" close ", close["message"]);
                 Dictionary<string, string> restart = AskService(50515, "command=restart&pcc=PCC001");
                 Assert.Equal("InitialPanel", restart["command"]);
                 Assert.Equal("2", restart["WhyRestart"]);

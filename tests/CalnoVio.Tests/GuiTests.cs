@@ -143,6 +143,8 @@ namespace CalnoVio.Tests
             List<string> seen = new List<string>();
             WebClient.ResponseRecivedEventHandler handler = (s, a) => seen.Add(client.Command + ":" + a.data["pcc"]);
             client.ResponseRecived += handler;
+            // The status box polls through the same client; holding it keeps this request alone.
+            Monitor.Enter(client);
             try
             {
                 client.Clear();
@@ -158,6 +160,7 @@ namespace CalnoVio.Tests
             finally
             {
                 client.ResponseRecived -= handler;
+                Monitor.Exit(client);
                 serve.Join();
                 service.Stop();
             }

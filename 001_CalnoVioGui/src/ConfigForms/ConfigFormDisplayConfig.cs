@@ -31,6 +31,8 @@ namespace CalnoVio.Gui.ConfigForms
             // Subscribes once per form instance; every reply on this client goes through
             // client_ResponseRecived.
             client.ResponseRecived += new WebClient.ResponseRecivedEventHandler(client_ResponseRecived);
+            // One product row per screen.
+            nDisplay.ValueChanged += (s, e) => dgDisplayProducts.RowCount = (int)nDisplay.Value;
         }
 
         /// <summary>
@@ -59,8 +61,8 @@ namespace CalnoVio.Gui.ConfigForms
         private bool isValidDPU(string dpu)
         {
             // Rejects the default "DPU000", an empty or shorter-than-6 code, and any code without
-            // "PCC". It shows its own error message before returning false.
-            if (dpu == "DPU000" || dpu == "" || dpu.IndexOf("PCC") < 0 || dpu.Length < 6)
+            // "DPU". It shows its own error message before returning false.
+            if (dpu == "DPU000" || dpu == "" || dpu.IndexOf("DPU") < 0 || dpu.Length < 6)
             {
                 this.showMessageVisor("", "Ingrese un codigo de Dispositivo válido para poder realizar la consulta", txtMessageVisor, "ERROR", pictureStatusButton);
                 return false;
@@ -132,7 +134,7 @@ namespace CalnoVio.Gui.ConfigForms
             }
             
             // Builds one digit per screen in grid row order. For example, Regular, Diesel and
-            // Extra give "037". Rows[i] throws if the grid has fewer rows than nDisplay.Value.
+            // Extra give "037". The grid has one row per screen.
             for (int i= 0; i < nDisplay.Value; i++)
             {
                 if (dgDisplayProducts.Rows[i].Cells[1].Value != null)

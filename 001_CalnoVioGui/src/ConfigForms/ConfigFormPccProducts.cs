@@ -69,7 +69,7 @@ namespace CalnoVio.Gui.ConfigForms
                     {
                         showMessageVisor(txtPanel.Text, "Se ha guardado Satisfactoriamente la configuración de las Mangueras", txtMessageVisor, "INFO", pictureStatusButton);
                     }
-                    else if (response.error && response.message.IndexOf(" inset_configfo ") > -1 && response.data.ContainsKey("pcc") && response.data["pcc"] == this.txtPanel.Text)
+                    else if (response.error && response.message.IndexOf(" set_config ") > -1 && response.data.ContainsKey("pcc") && response.data["pcc"] == this.txtPanel.Text)
                     {
                         showMessageVisor(txtPanel.Text, response.message, txtMessageVisor, "ERROR", pictureStatusButton);
                     }

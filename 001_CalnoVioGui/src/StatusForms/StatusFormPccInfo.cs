@@ -365,16 +365,15 @@ namespace CalnoVio.Gui.StatusForms
                     // a short products string ends the loop early.
                     for (int i = 0; i < Convert.ToInt32(txtNFaces.Text) * Convert.ToInt32(txtNhoses.Text) && i < lvProduct.Items.Count; i++)
                     {
-                        // The face status key uses the face number in column 0. The hose key below
-                        // uses only the hose number in column 2, so the same hose number on
-                        // different faces reads the same value.
+                        // Both the face status and the hose in use are keyed by the face number
+                        // in column 0.
                         lvProduct.Items[i].SubItems[1].Text = this.statusFace(response.data["statusface" + lvProduct.Items[i].SubItems[0].Text]);
                         lblSaux.Text = lvProduct.Items[i].SubItems[1].Text;
                         if (response.data.ContainsKey("hoseface1"))
                         {
                             // The call always passes true, so a "Vendiendo" face shows the hose
                             // number and a "Levantado" face shows "No Disponible".
-                            lvProduct.Items[i].SubItems[3].Text = this.statusHose(lblSaux.Text, Convert.ToInt32(response.data["hoseface" + lvProduct.Items[i].SubItems[2].Text]), true);
+                            lvProduct.Items[i].SubItems[3].Text = this.statusHose(lblSaux.Text, Convert.ToInt32(response.data["hoseface" + lvProduct.Items[i].SubItems[0].Text]), true);
                         }
                         else
                         {

@@ -1,18 +1,22 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace CalnoVio.Gui.StatusForms
 {
     /// <summary>
-    /// Recuadro superior izquierdo: estado del servicio NorroRix, consultado cada 5 segundos.
+    /// Recuadro superior izquierdo: estado del servicio NorroRix en el administrador de servicios
+    /// y en su servidor web, consultados cada 5 segundos. La respuesta web (version, cdg, com,
+    /// pcc_list) llega tambien a la barra de estado de FrmStart.
     /// </summary>
     public class StatusFormServiceStatus : UserControl
     {
         private PictureBox pictureStatus = new PictureBox();
         private Label lblTitle = new Label();
         private Label lblStatus = new Label();
-        private Timer timerStatus = new Timer();
+        private System.Windows.Forms.Timer timerStatus = new System.Windows.Forms.Timer();
+        private bool asking;
 
         public StatusFormServiceStatus()
         {
@@ -33,14 +37,37 @@ namespace CalnoVio.Gui.StatusForms
             this.timerStatus.Interval = 5000;
             this.timerStatus.Tick += new EventHandler(this.timerStatus_Tick);
             this.timerStatus.Start();
-            timerStatus_Tick(this, EventArgs.Empty);
         }
 
         private void timerStatus_Tick(object sender, EventArgs e)
         {
+            if (asking) return;
+            asking = true;
             string status = Program.ServiceStatus("NorroRix");
-            this.lblStatus.Text = status;
-            this.pictureStatus.Image = status == "running" ? Properties.Resources.ok_icon : Properties.Resources.fail_icon;
+            ThreadPool.QueueUserWorkItem(delegate
+            {
+                bool online = false;
+                WebClient client = WebClient.factory();
+                try
+                {
+                    // The shared client serves one request at a time.
+                    lock (client)
+                    {
+                        client.Clear();
+                        client.Add("command", "status");
+                        online = !client.RetreiveJson().error;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                HelperControls.UIThread(this, () =>
+                {
+                    this.lblStatus.Text = status + Environment.NewLine + (online ? "web: en línea" : "web: sin respuesta");
+                    this.pictureStatus.Image = status == "running" || online ? Properties.Resources.ok_icon : Properties.Resources.fail_icon;
+                    asking = false;
+                });
+            });
         }
     }
 }
