@@ -1,7 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Text;
 using System.Threading;
 using CalnoVio.Gui;
 using Xunit;
@@ -11,15 +11,14 @@ namespace CalnoVio.Tests
 {
     /// <summary>
     /// The service as the README starts it: bin/NorroRix.exe under mono-service on the socat pair
-    /// named in config.ini; the test plays the panel on the other end.
+    /// named in config.ini, with the device stand-in on the other end.
     /// </summary>
     public class ServiceProcess : IDisposable
     {
         public static readonly string Bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin"));
         const string Lock = "/tmp/norrorix-test.lock";
-        readonly Process socat;
-        public readonly FileStream Panel;
-        public readonly StreamReader FromService;
+        readonly Process socat, devices;
+        readonly List<string> deviceLines = new List<string>();
 
         public ServiceProcess()
         {
@@ -28,31 +27,54 @@ namespace CalnoVio.Tests
             File.Delete(Lock);
             File.Delete(Path.Combine(Bin, "zalnero.dbf"));
             Process.Start(new ProcessStartInfo("mono-service", string.Format("-l:{0} -d:{1} {1}/NorroRix.exe", Lock, Bin)) { UseShellExecute = false }).WaitForExit();
-            Panel = new FileStream("/tmp/zigbee-devices", FileMode.Open, FileAccess.ReadWrite);
-            FromService = new StreamReader(Panel, Encoding.ASCII);
-            for (int i = 0; i < 100 && Status() == null; i++) Thread.Sleep(100);
+            devices = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/ZigbeeDevices.exe /tmp/zigbee-devices")
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Path.GetTempPath()
+            });
+            devices.OutputDataReceived += (s, e) => { lock (deviceLines) if (e.Data != null) deviceLines.Add(e.Data); };
+            devices.BeginOutputReadLine();
+            for (int i = 0; i < 100 && Ask("command", "status") == null; i++) Thread.Sleep(100);
         }
 
-        public HubAnswer Status()
+        /// <summary>
+        /// A request through the GUI's own client, as a panel sends it.
+        /// </summary>
+        public HubAnswer Ask(params string[] keysAndValues)
         {
             WebClient client = WebClient.factory();
-            client.Clear();
-            client.Add("command", "status");
-            try { return client.RetreiveJson(); }
-            catch (Exception) { return null; }
+            lock (client)
+            {
+                client.Clear();
+                for (int i = 0; i < keysAndValues.Length; i += 2) client.Add(keysAndValues[i], keysAndValues[i + 1]);
+                try { return client.RetreiveJson(); }
+                catch (Exception) { return null; }
+            }
         }
 
-        public void Send(string line)
+        /// <summary>
+        /// Tells the device stand-in what a pump does, and waits for a line of its output.
+        /// </summary>
+        public string Device(string command, string expected)
         {
-            byte[] bytes = Encoding.ASCII.GetBytes(line + "\n");
-            Panel.Write(bytes, 0, bytes.Length);
-            Panel.Flush();
+            lock (deviceLines) deviceLines.Clear();
+            devices.StandardInput.WriteLine(command);
+            for (int i = 0; i < 100; i++)
+            {
+                lock (deviceLines)
+                {
+                    string line = deviceLines.Find(l => l.Contains(expected));
+                    if (line != null) return line;
+                }
+                Thread.Sleep(50);
+            }
+            return string.Join("\n", deviceLines);
         }
 
         public void Dispose()
         {
+            devices.Kill();
             Process.Start("kill", File.ReadAllText(Lock).Trim()).WaitForExit();
-            for (int i = 0; i < 50 && Status() != null; i++) Thread.Sleep(100);
+            for (int i = 0; i < 50 && Ask("command", "status") != null; i++) Thread.Sleep(100);
             socat.Kill();
             socat.WaitForExit();
             File.Delete("/tmp/zigbee-service");
@@ -69,25 +91,110 @@ namespace CalnoVio.Tests
             this.service = service;
         }
 
-        [Fact]
-        public void ServiceStartsAndAnswersTheGuiClient()
+        /// <summary>
+        /// What each panel's handler checks: the PascalCase command in the message and the code.
+        /// </summary>
+        HubAnswer Panel(string pascal, params string[] keysAndValues)
         {
-            HubAnswer status = service.Status();
-            Assert.NotNull(status);
+            HubAnswer answer = service.Ask(keysAndValues);
+            Assert.False(answer.error, answer.message);
+            Assert.Contains(pascal, answer.message);
+            Assert.Equal(keysAndValues[3], answer.data["pcc"]);
+            return answer;
+        }
+
+        [Fact]
+        public void ServiceStartsAndFillsTheVersionStrip()
+        {
+            HubAnswer status = service.Ask("command", "status");
             Assert.Contains("Servicio IA Concentrador", status.message);
             Assert.Equal("/tmp/zigbee-service", status.data["com"]);
+            Assert.True(status.data.ContainsKey("version") && status.data.ContainsKey("cdg") && status.data.ContainsKey("pcc_list"));
             Assert.Contains("|INFO|NorroRix|Servicio NorroRix iniciado", File.ReadAllText(Path.Combine(ServiceProcess.Bin, "logs", "norrorix-" + DateTime.Now.ToString("yyyy-MM-dd") + ".log")));
         }
 
         [Fact]
         public void PanelSalesAndValidationsAreAnsweredFromTheLocalDb()
         {
-            service.Send("PCC001;VE;20261213100000;123;1;1;2;2500;4000;10000;0;0;;25005F3669;;;0;456;0;0;0;");
-            Assert.Equal("PCC001;ACK0;1230", service.FromService.ReadLine());
-            service.Send("PCC001;VE;20261213100000;123;1;1;2;2500;4000;10000;0;0;;25005F3669;;;0;456;1;0;0;");
-            Assert.Equal("PCC001;ACK0;1230", service.FromService.ReadLine());
-            service.Send("PCC001;VA;FFFF;1;1;0;0;0;0;1;");
-            Assert.Equal("PCC001;VA;FFFF;00;;;; ;;;;0;0;E:No SUIC;", service.FromService.ReadLine());
+            Assert.Contains("<- ;ACK0;", service.Device("sale PCC005 1 1 4000 25005F3669", "<- "));
+            Assert.Contains("<- ;VA;FFFF;00;;;; ;;;;0;0;E:No SUIC;", service.Device("validate PCC005 FFFF", "<- "));
+            Assert.Contains("<- ;CF;ACK0;1", service.Device("close PCC005", ";CF;ACK0"));
+        }
+
+        [Fact]
+        public void InfoPccShowsInfoStatusPricesAndWireless()
+        {
+            Assert.Equal("1.2", Panel("Info ", "command", "info", "pcc", "PCC001").data["vfirmware"]);
+            Assert.Equal("1", Panel("Status", "command", "status", "pcc", "PCC001").data["session"]);
+            Assert.Equal("9500", Panel("GetPrice", "command", "get_price", "pcc", "PCC001").data["price2"]);
+            Assert.Equal("ZB 2.4", Panel("Info2", "command", "info2", "pcc", "PCC001").data["vZegbee"]);
+        }
+
+        [Fact]
+        public void PccStatusOpensClosesAndRestarts()
+        {
+            Panel("Close", "command", "close", "pcc", "PCC002");
+            Assert.Equal("0", Panel("Status", "command", "status", "pcc", "PCC002").data["session"]);
+            Panel("Open", "command", "open", "pcc", "PCC002");
+            Assert.Equal("1", Panel("Status", "command", "status", "pcc", "PCC002").data["session"]);
+            Assert.Equal("2", Panel("Restart", "command", "restart", "pcc", "PCC002").data["WhyRestart"]);
+        }
+
+        [Fact]
+        public void PricesChangeNowAndLater()
+        {
+            Panel("ChangePrice", "command", "change_price", "pcc", "PCC003", "prices", "9100;9600;8600;8100;8300;9900;10600;11100;4100;0", "date", DateTime.Now.ToString("yyyyMMddHHmmss"));
+            Assert.Equal("9600", Panel("GetPrice", "command", "get_price", "pcc", "PCC003").data["price2"]);
+            Panel("ChangePrice", "command", "change_price", "pcc", "PCC003", "prices", "1;2;3;4;5;6;7;8;9;0", "date", DateTime.Now.AddDays(1).ToString("yyyyMMddHHmmss"));
+            Assert.Equal("9600", Panel("GetPrice", "command", "get_price", "pcc", "PCC003").data["price2"]);
+            Assert.Equal("1", Panel("Status", "command", "status", "pcc", "PCC003").data["pricespending"]);
+        }
+
+        [Fact]
+        public void PrintersAndBillingNumbersChange()
+        {
+            Panel("SetPrinter", "command", "set_printer", "pcc", "PCC004", "printer1", "PRT007", "printer2", "PRT008");
+            Assert.Equal("PRT008", Panel("Info ", "command", "info", "pcc", "PCC004").data["print2"]);
+            Panel("SetCdg", "command", "set_cdg", "pcc", "PCC004", "cdg", "", "prefix", "FX", "start", "100", "end", "900");
+            Panel("ChangeBill", "command", "change_bill", "pcc", "PCC004", "bill", "150");
+            Panel("ChangeReceipt", "command", "change_receipt", "pcc", "PCC004", "receipt", "77");
+            HubAnswer numbering = Panel("Numbering", "command", "numbering", "pcc", "PCC004");
+            Assert.Equal(new[] { "FX", "100", "900", "150", "77" }, new[] { numbering.data["prefix"], numbering.data["startrange"], numbering.data["endrange"], numbering.data["nextbill"], numbering.data["nextreceipt"] });
+        }
+
+        [Fact]
+        public void ProductsModeBrandAndCdgChange()
+        {
+            Panel("SetConfig", "command", "set_config", "pcc", "PCC006", "conf1", "", "conf2", "", "hoses", "10002000", "nFaces", "2", "nHoses", "1", "ConfigPre", "");
+            Panel("SetConfig", "command", "set_config", "pcc", "PCC006", "conf1", "5", "conf2", "2", "hoses", "", "nFaces", "", "nHoses", "", "ConfigPre", "3");
+            Panel("ChangeMark", "command", "change_mark", "pcc", "PCC006", "codMark", "4");
+            Panel("SetCdg", "command", "set_cdg", "pcc", "PCC006", "cdg", "7", "cdg2", "8");
+            HubAnswer info = Panel("Info ", "command", "info", "pcc", "PCC006");
+            Assert.Equal(new[] { "1", "10002000", "5", "2", "3", "4", "7", "8" }, new[] { info.data["hoses"], info.data["products"], info.data["confi1"], info.data["confi2"], info.data["ModeConfigPre"], info.data["mark"], info.data["cdg"], info.data["cdg2"] });
+        }
+
+        [Fact]
+        public void OtherOptionsResendAndDeleteSalesAndCloses()
+        {
+            service.Device("sale PCC007 1 1 1000", "<- ");
+            Assert.Equal("1", Panel("Status", "command", "status", "pcc", "PCC007").data["possale"]);
+            Panel("ResendSales", "command", "resend_sales", "pcc", "PCC007");
+            Panel("DelLastSale", "command", "del_last_sale", "pcc", "PCC007");
+            Panel("ResendCloses", "command", "resend_closes", "pcc", "PCC007");
+            Panel("DelLastClose", "command", "del_last_close", "pcc", "PCC007");
+            Assert.Contains("PCC007;CR;2;K;", Panel("Manual", "command", "manual", "pcc", "PCC007", "cmd", ";CR;2;K;").message);
+            HubAnswer unknown = service.Ask("command", "manual", "pcc", "PCC007", "cmd", ";CR;2;Q;");
+            Assert.True(unknown.error);
+            Assert.Contains(" manual ", unknown.message);
+        }
+
+        [Fact]
+        public void DisplayUnitIsConfigured()
+        {
+            HubAnswer answer = service.Ask("command", "display_price", "dpu", "DPU001", "nFaces", "2", "nDisplays", "3", "nDigits", "5", "fraction", "0", "brightness", "7", "decimal", "1", "product", "037");
+            Assert.Contains("DisplayPrice", answer.message);
+            Assert.Equal("DPU001", answer.data["pcc"]);
+            Assert.Contains("display 2;3;5;0;7;1;037", service.Device("show DPU001", "display"));
         }
     }
 }
