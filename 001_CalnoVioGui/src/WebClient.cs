@@ -53,10 +53,15 @@ namespace CalnoVio.Gui
             Command = null;
         }
 
+        /// <summary>
+        /// Pone un parametro de la peticion; uno que ya estaba toma el nuevo valor.
+        /// </summary>
         public void Add(string key, string value)
         {
             if (key == "command") Command = value;
-            parameters.Add(new KeyValuePair<string, string>(key, value));
+            int index = parameters.FindIndex(parameter => parameter.Key == key);
+            if (index < 0) parameters.Add(new KeyValuePair<string, string>(key, value));
+            else parameters[index] = new KeyValuePair<string, string>(key, value);
         }
 
         /// <summary>

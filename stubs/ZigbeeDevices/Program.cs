@@ -95,7 +95,12 @@ namespace ZigbeeDevices
                     if (code.StartsWith("PRT")) Printer(code, frame);
                     else Device(PanelOf(code), frame);
                 }
-                catch (Exception e) { Console.WriteLine("error: " + e.Message); }
+                catch (Exception e)
+                {
+                    // A command with values the device cannot take is refused.
+                    Console.WriteLine("error: " + e.Message);
+                    Send(code, ";CR;NACK");
+                }
             }
         }
 

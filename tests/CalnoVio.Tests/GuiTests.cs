@@ -149,6 +149,7 @@ namespace CalnoVio.Tests
             {
                 client.Clear();
                 client.Add("command", "info");
+                client.Add("pcc", "PCC000");
                 client.Add("pcc", "PCC009");
                 client.Add("plantilla", "a b|c");
                 HubAnswer answer = client.RetreiveJson();
