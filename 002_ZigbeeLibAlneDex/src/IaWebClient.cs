@@ -71,6 +71,9 @@ namespace ZigbeeLib.AlneDex
                                     Stream recData = response.GetResponseStream();
                                     StreamReader rdr = new StreamReader(recData, Encoding.UTF8);
                                     Result = rdr.ReadToEnd();
+                                    // Closing the response hands its connection back; without it
+                                    // every request after the second to one server waits.
+                                    response.Close();
                                     // Subscribers run inside the try, so an exception thrown by a
                                     // handler is logged, empties Result and makes Fetch return
                                     // false.

@@ -17,7 +17,7 @@ namespace CalnoVio.Tests
     {
         public static readonly string Bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin"));
         const string Lock = "/tmp/norrorix-test.lock";
-        readonly Process socat, devices;
+        readonly Process socat, devices, dominus;
         readonly List<string> deviceLines = new List<string>();
 
         public ServiceProcess()
@@ -26,6 +26,8 @@ namespace CalnoVio.Tests
             for (int i = 0; i < 50 && !File.Exists("/tmp/zigbee-devices"); i++) Thread.Sleep(100);
             File.Delete(Lock);
             File.Delete(Path.Combine(Bin, "zalnero.dbf"));
+            dominus = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/DominusServer.exe") { UseShellExecute = false, RedirectStandardOutput = true });
+            dominus.BeginOutputReadLine();
             Process.Start(new ProcessStartInfo("mono-service", string.Format("-l:{0} -d:{1} {1}/NorroRix.exe", Lock, Bin)) { UseShellExecute = false }).WaitForExit();
             devices = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/ZigbeeDevices.exe /tmp/zigbee-devices")
             {
@@ -56,13 +58,18 @@ namespace CalnoVio.Tests
         /// </summary>
         public string Device(string command, string expected)
         {
+            return Device(command, line => line.Contains(expected));
+        }
+
+        public string Device(string command, Predicate<string> expected)
+        {
             lock (deviceLines) deviceLines.Clear();
             devices.StandardInput.WriteLine(command);
             for (int i = 0; i < 100; i++)
             {
                 lock (deviceLines)
                 {
-                    string line = deviceLines.Find(l => l.Contains(expected));
+                    string line = deviceLines.Find(expected);
                     if (line != null) return line;
                 }
                 Thread.Sleep(50);
@@ -73,6 +80,7 @@ namespace CalnoVio.Tests
         public void Dispose()
         {
             devices.Kill();
+            dominus.Kill();
             Process.Start("kill", File.ReadAllText(Lock).Trim()).WaitForExit();
             for (int i = 0; i < 50 && Ask("command", "status") != null; i++) Thread.Sleep(100);
             socat.Kill();
@@ -114,11 +122,44 @@ namespace CalnoVio.Tests
         }
 
         [Fact]
-        public void PanelSalesAndValidationsAreAnsweredFromTheLocalDb()
+        public void DominusStoresSalesOnceAndRejectsInconsistentOnes()
         {
-            Assert.Contains("<- ;ACK0;", service.Device("sale PCC005 1 1 4000 25005F3669", "<- "));
-            Assert.Contains("<- ;VA;FFFF;00;;;; ;;;;0;0;E:No SUIC;", service.Device("validate PCC005 FFFF", "<- "));
-            Assert.Contains("<- ;CF;ACK0;1", service.Device("close PCC005", ";CF;ACK0"));
+            string sale = "send PCC005;VE;20261213100000;55;1;1;1;9500;4000;38000;0;0;;;;;0;9;0;0;0;";
+            Assert.EndsWith("<- ;ACK0;55", service.Device(sale, "<- "));
+            Assert.EndsWith("<- ;NACK;55;02", service.Device(sale, "<- "));
+            Assert.EndsWith("<- ;NACK;56;03", service.Device("send PCC005;VE;20261213100001;56;1;1;1;9500;4000;99000;0;0;;;;;0;9;0;0;0;", "<- "));
+            Assert.EndsWith("<- ;ACK0;78", service.Device("send PCC005;TV;20261213100500;78;1;1;1;9500;2000;19000;0;0;;;;;0;79;0;0;0;", "<- "));
+        }
+
+        [Fact]
+        public void DominusValidatesChipsAndEmployees()
+        {
+            Assert.EndsWith("<- ;VA;ABC123;Ana Perez;52123456;Cliente Ana Perez;1;990000;000000;0;1;1;", service.Device("validate PCC008 25005F3669", "<- "));
+            Assert.Contains("Chip no registrado", service.Device("validate PCC008 FFFF", "<- "));
+            Assert.EndsWith("<- ;VI;Carlos;Gomez;", service.Device("send PCC008;VI;E000000001;1;1;", "<- "));
+            Assert.EndsWith("<- ;VI;;;", service.Device("send PCC008;VI;E9;1;1;", "<- "));
+            Assert.Contains("<- ;TA;25005F3669;ABC123;Ana Perez", service.Device("send PCC008;TA;25005F3669;1;1;", "<- "));
+            Assert.Contains("<- ;VB;25005F3669;ABC123", service.Device("send PCC008;VB;25005F3669;1;1;", "<- "));
+        }
+
+        [Fact]
+        public void DominusReceivesTheShiftClose()
+        {
+            service.Device("sale PCC009 1 1 4000", "<- ");
+            Assert.EndsWith("<- ;CI;ACK0;", service.Device("close PCC009", line => line.EndsWith("<- ;CI;ACK0;")));
+        }
+
+        [Fact]
+        public void LoginThroughTheServiceGivesTheUsersRole()
+        {
+            HubAnswer login = service.Ask("command", "login", "username", "supervisor", "password", "super123");
+            Assert.False(login.error);
+            Assert.Equal("branch", login.data["role_alias"]);
+            HubAnswer wrong = service.Ask("command", "login", "username", "supervisor", "password", "mala");
+            Assert.True(wrong.error);
+            Assert.Contains("incorrectos", wrong.message);
+            Assert.Contains("usuario", service.Ask("command", "login", "password", "x").message);
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), service.Ask("command", "server_time").message.Substring(0, 8));
         }
 
         [Fact]
