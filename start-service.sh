@@ -2,7 +2,8 @@
 # Starts the Dominus server stand-in, the NorroRix service (built in bin/) under mono-service on
 # one end of a socat pseudo-terminal pair, and the device stand-in on the other end, in the
 # foreground: type its commands (sale, close, validate, printer, show, send, quit). Quitting
-# stops the others too. The Dominus stand-in writes to /tmp/dominus.log.
+# stops the others too. The Dominus stand-in writes to /tmp/dominus.log, the SMTP stand-in to
+# /tmp/smtp.log and stores the mail it receives in bin/stubs/mail/.
 set -euo pipefail
 cd "$(dirname "$0")/bin"
 export MONO_IOMAP=all
@@ -10,7 +11,10 @@ socat pty,raw,echo=0,link=/tmp/zigbee-service pty,raw,echo=0,link=/tmp/zigbee-de
 socat_pid=$!
 mono stubs/DominusServer.exe > /tmp/dominus.log 2>&1 &
 dominus_pid=$!
-trap 'kill "$(cat /tmp/norrorix.lock 2>/dev/null)" 2>/dev/null; rm -f /tmp/norrorix.lock; kill $socat_pid $dominus_pid 2>/dev/null' EXIT
+mkdir -p stubs/mail && stubs/make-cert.sh stubs/mail
+mono stubs/SmtpServer.exe stubs/mail > /tmp/smtp.log 2>&1 &
+smtp_pid=$!
+trap 'kill "$(cat /tmp/norrorix.lock 2>/dev/null)" 2>/dev/null; rm -f /tmp/norrorix.lock; kill $socat_pid $dominus_pid $smtp_pid 2>/dev/null' EXIT
 for _ in $(seq 50); do [ -e /tmp/zigbee-devices ] && break; sleep 0.1; done
 rm -f /tmp/norrorix.lock
 mono-service -l:/tmp/norrorix.lock -d:"$PWD" NorroRix.exe

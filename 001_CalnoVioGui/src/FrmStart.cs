@@ -27,8 +27,7 @@ namespace CalnoVio.Gui
         public string Password = "";
 
         /// <summary>
-        /// Last login or "CR recibido" time as yyyyMMddHHmmss. The inactivity check parses it as a
-        /// decimal, so it must stay all digits; "0" parses as zero.
+        /// Last login or "CR recibido" time as yyyyMMddHHmmss; "0" until the first login.
         /// </summary>
         public static string DateLastResponseCommand = "0";
 
@@ -455,16 +454,16 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Runs every 60 s while someone is logged in. Both stamps are yyyyMMddHHmmss read as
-        /// decimals, so 10:15:00 minus 10:00:00 gives 101500 - 100000 = 1500. Logout happens only
-        /// when the difference is exactly 1500.
+        /// Runs every 60 s while someone is logged in, and logs out once 15 minutes have passed
+        /// since the login or the last "CR recibido" stamp (yyyyMMddHHmmss).
         /// </summary>
         private void OnTimerInactivityUserEvent(object source, System.Timers.ElapsedEventArgs e)
         {
-            Decimal controlTime = Decimal.Parse(DateTime.Now.ToString("yyyyMMddHHmmss")) - Decimal.Parse(FrmStart.DateLastResponseCommand);
+            DateTime lastResponse;
+            bool stamped = DateTime.TryParseExact(FrmStart.DateLastResponseCommand, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out lastResponse);
 
             //si han pasado 15 min sin recibir un comando de respuesta.. desautenticamos
-            if ( controlTime == 1500 )
+            if ( stamped && DateTime.Now - lastResponse >= TimeSpan.FromMinutes(15) )
             {
                 //LogOut
                 Auth auth = Auth.factory();

@@ -81,7 +81,11 @@ namespace ZigbeeLib
             try
             {
                 System.Net.Mail.MailMessage ioMailMessage = new System.Net.Mail.MailMessage(From, To, Subject, Message);
-                System.Net.Mail.SmtpClient ioSmtpClient = new System.Net.Mail.SmtpClient("smtp.gmail.com");
+                // [Main] SmtpHost in config.ini names another mail server (the stand-in here)
+                string host = "smtp.gmail.com";
+                Nini.Config.IConfig main = new Nini.Config.IniConfigSource(AppDomain.CurrentDomain.BaseDirectory + "config.ini").Configs["Main"];
+                if (main != null) host = main.GetString("SmtpHost", host);
+                System.Net.Mail.SmtpClient ioSmtpClient = new System.Net.Mail.SmtpClient(host);
 
                 ioMailMessage.IsBodyHtml = false;
 
@@ -89,7 +93,7 @@ namespace ZigbeeLib
 
                 ioSmtpClient.EnableSsl = true;
                 ioSmtpClient.UseDefaultCredentials = false;
-                ioSmtpClient.Host = "smtp.gmail.com";
+                ioSmtpClient.Host = host;
                 ioSmtpClient.Port = 25;
                 ioSmtpClient.Credentials = new NetworkCredential("support@mail.example", "<SMTP_PASSWORD>");
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -22,7 +23,7 @@ namespace CalnoVio.Tests
     {
         // One main window for the whole run, shown on its own UI thread as Program.Main does; it
         // binds the log port 50506.
-        static readonly Lazy<FrmStart> window = new Lazy<FrmStart>(() =>
+        internal static readonly Lazy<FrmStart> window = new Lazy<FrmStart>(() =>
         {
             FrmStart form = null;
             ManualResetEvent shown = new ManualResetEvent(false);
@@ -39,7 +40,7 @@ namespace CalnoVio.Tests
             return form;
         });
 
-        static T OnUi<T>(Func<T> code)
+        internal static T OnUi<T>(Func<T> code)
         {
             return (T)window.Value.Invoke(code);
         }
@@ -54,9 +55,9 @@ namespace CalnoVio.Tests
             return PanelMain.Controls.Cast<VConfigForm>().First(f => f.Name == name);
         }
 
-        static bool WaitFor(Func<bool> condition)
+        internal static bool WaitFor(Func<bool> condition)
         {
-            for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(50);
+            for (int i = 0; i < 200 && !condition(); i++) Thread.Sleep(50);
             return condition();
         }
 
@@ -109,6 +110,71 @@ namespace CalnoVio.Tests
             ListBox list = (ListBox)logs.Controls["listLogs"];
             Assert.True(WaitFor(() => OnUi(() => list.Items.Contains("2026-12-13 10:00:01.0000|WARN|Test|segunda"))));
             Assert.Contains("2026-12-13 10:00:00.0000|INFO|Test|primera", OnUi(() => list.Items.Cast<string>().ToList()));
+        }
+
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void SendLog(string lines)
+        {
+            using (TcpClient sender = new TcpClient("127.0.0.1", 50506))
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(lines);
+                sender.GetStream().Write(bytes, 0, bytes.Length);
+            }
+        }
+
+        [Fact]
+        public void PopupLinesShowTheVersionAndCrLinesRestartTheInactivityCount()
+        {
+            ToolStripStatusLabel version = Field<ToolStripStatusLabel>(window.Value, "toolStripVersion");
+            FrmStart.DateLastResponseCommand = "0";
+            SendLog("2026-12-13 10:00:00.0000|WARN|Popup|Servicio actualizado CMD:VER 2.0.1\n2026-12-13 10:00:01.0000|DEBUG|Controller|CR recibido del PCC001\n");
+            Assert.True(WaitFor(() => OnUi(() => version.Text) == "2.0.1"));
+            Assert.True(WaitFor(() => FrmStart.DateLastResponseCommand.StartsWith(DateTime.Now.ToString("yyyyMMdd"))));
+        }
+
+        [Fact]
+        public void InactivityOfFifteenMinutesLogsTheUserOut()
+        {
+            MethodInfo tick = typeof(FrmStart).GetMethod("OnTimerInactivityUserEvent", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(OnUi(() => Auth.factory().LocalAuth("oblanor", "<ADMIN_PASSWORD>")));
+            FrmStart.DateLastResponseCommand = DateTime.Now.AddMinutes(-14).ToString("yyyyMMddHHmmss");
+            tick.Invoke(window.Value, new object[] { null, null });
+            Assert.True(Panel("ConfigFormPccOther").Button.Available);
+            FrmStart.DateLastResponseCommand = DateTime.Now.AddMinutes(-15).ToString("yyyyMMddHHmmss");
+            tick.Invoke(window.Value, new object[] { null, null });
+            Assert.False(Panel("ConfigFormPccOther").Button.Available);
+        }
+
+        [Fact]
+        public void LogSearchLoadsTheServiceLogsAndFindsAWord()
+        {
+            string logs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs");
+            Directory.CreateDirectory(logs);
+            File.WriteAllLines(Path.Combine(logs, "norrorix-2026-12-13.log"), new[] {
+                "2026-12-13 10:00:00.0000|INFO|LocalDb|Venta con recibo 1 de PCC001 procesada en Sqlite",
+                "2026-12-13 10:00:01.0000|WARN|LocalDb|No se encontro el chip FFFF en Sqlite",
+                "linea sin campos" });
+            VConfigForm search = Panel("ConfigFormSearchLogs");
+            DataGridView grid = (DataGridView)search.Controls.Find("dataGridLog", true)[0];
+            // The folder dialog opens on the logs folder; Return accepts it, as the user would.
+            window.Value.BeginInvoke((Action)(() => { search.Button.PerformClick(); ((Button)search.Controls.Find("btnLogFolderSelect", true)[0]).PerformClick(); }));
+            Thread.Sleep(2000);
+            Process.Start("xdotool", "key Return").WaitForExit();
+            Assert.True(WaitFor(() => OnUi(() => grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)) == 2));
+            OnUi(() => { search.Controls.Find("txtSearchTerm", true)[0].Text = "FFFF"; ((Button)search.Controls.Find("btnSearch", true)[0]).PerformClick(); return true; });
+            Assert.Equal(1, OnUi(() => grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)));
+            Assert.Equal("WARN", OnUi(() => grid.Rows[0].Cells["LogLevel"].Value.ToString()));
+        }
+
+        [Fact]
+        public void StatusBoxSaysTheServiceDoesNotAnswer()
+        {
+            Control box = Field<Control>(window.Value, "statusFormServiceStatus1");
+            Assert.True(WaitFor(() => OnUi(() => box.Controls["lblStatus"].Text).Contains("sin respuesta")));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Threading;
 using CalnoVio.Gui;
 using Xunit;
@@ -17,7 +18,8 @@ namespace CalnoVio.Tests
     {
         public static readonly string Bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../bin"));
         const string Lock = "/tmp/norrorix-test.lock";
-        readonly Process socat, devices, dominus;
+        readonly Process socat, devices, dominus, smtp;
+        public readonly string Mail = Path.Combine(Path.GetTempPath(), "norrorix-mail-" + Guid.NewGuid().ToString("N"));
         readonly List<string> deviceLines = new List<string>();
 
         public ServiceProcess()
@@ -28,6 +30,10 @@ namespace CalnoVio.Tests
             File.Delete(Path.Combine(Bin, "zalnero.dbf"));
             dominus = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/DominusServer.exe") { UseShellExecute = false, RedirectStandardOutput = true });
             dominus.BeginOutputReadLine();
+            Directory.CreateDirectory(Mail);
+            Process.Start(new ProcessStartInfo(Bin + "/stubs/make-cert.sh", Mail) { UseShellExecute = false }).WaitForExit();
+            smtp = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/SmtpServer.exe " + Mail) { UseShellExecute = false, RedirectStandardOutput = true });
+            smtp.BeginOutputReadLine();
             Process.Start(new ProcessStartInfo("mono-service", string.Format("-l:{0} -d:{1} {1}/NorroRix.exe", Lock, Bin)) { UseShellExecute = false }).WaitForExit();
             devices = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/ZigbeeDevices.exe /tmp/zigbee-devices")
             {
@@ -79,8 +85,7 @@ namespace CalnoVio.Tests
 
         public void Dispose()
         {
-            devices.Kill();
-            dominus.Kill();
+            foreach (Process stand_in in new[] { devices, dominus, smtp }) if (!stand_in.HasExited) stand_in.Kill();
             Process.Start("kill", File.ReadAllText(Lock).Trim()).WaitForExit();
             for (int i = 0; i < 50 && Ask("command", "status") != null; i++) Thread.Sleep(100);
             socat.Kill();
@@ -147,6 +152,19 @@ namespace CalnoVio.Tests
         {
             service.Device("sale PCC009 1 1 4000", "<- ");
             Assert.EndsWith("<- ;CI;ACK0;", service.Device("close PCC009", line => line.EndsWith("<- ;CI;ACK0;")));
+        }
+
+        [Fact]
+        public void LogsAreZippedAndMailedToSupport()
+        {
+            service.Ask("command", "upload_logs");
+            string[] zips = new string[0];
+            GuiTests.WaitFor(() => (zips = Directory.GetFiles(service.Mail, "mail-*-logs-*.zip")).Length > 0);
+            using (ZipArchive zip = ZipFile.OpenRead(zips[0]))
+            {
+                Assert.Contains(zip.Entries, entry => entry.Name.StartsWith("norrorix-"));
+            }
+            Assert.Contains("Subject: =?utf-8?Q?Backup=20de=20Bit=C3=A1coras", File.ReadAllText(zips[0].Substring(0, zips[0].IndexOf("-logs-")) + ".eml"));
         }
 
         [Fact]
