@@ -65,16 +65,26 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Envia la peticion armada, avisa la respuesta a los paneles y la devuelve, una peticion a
-        /// la vez. Lanza una excepcion cuando el servicio no contesta o no contesta un JSON.
+        /// Envia la peticion armada, avisa la respuesta a los paneles y la devuelve. Lanza una
+        /// excepcion cuando el servicio no contesta o no contesta un JSON.
         /// </summary>
         public HubAnswer RetreiveJson()
         {
-            lock (this)
+            Busy = true;
+            try
             {
                 return Retreive();
             }
+            finally
+            {
+                Busy = false;
+            }
         }
+
+        /// <summary>
+        /// Mientras una peticion espera su respuesta
+        /// </summary>
+        public bool Busy { get; private set; }
 
         private HubAnswer Retreive()
         {

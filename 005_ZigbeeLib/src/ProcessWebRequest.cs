@@ -35,6 +35,11 @@ namespace ZigbeeLib
 
         private IaController g;
 
+        /// <summary>
+        /// La ultima descarga de formato, que espera su confirmacion
+        /// </summary>
+        private Dictionary<string, string> downloaded;
+
         public IaController Controller
         {
             private get
@@ -376,6 +381,20 @@ namespace ZigbeeLib
                     return;
 
                 case "program_receipt":
+                case "download_receipt":
+                    // Claves del panel de formatos: avance, cancelacion, y la descarga que se
+                    // muestra antes de confirmar su envio
+                    if (parameters.ContainsKey("statusReceipt")) goto case "status_receipt";
+                    if (parameters.ContainsKey("cancelReceipt")) goto case "cancel_receipt";
+                    if (parameters["command"] == "download_receipt")
+                    {
+                        if (!parameters.ContainsKey("sendReceiptConfirm") || this.downloaded == null)
+                        {
+                            this.DownloadReceipt(parameters);
+                            return;
+                        }
+                        parameters = this.downloaded;
+                    }
                     this.Parameters = parameters;
 
                     if (this.backgroundWorker1 == null)
@@ -404,7 +423,7 @@ namespace ZigbeeLib
                 case "status_receipt":
                     if (this.backgroundWorker1 != null)
                         if (!this.backgroundWorker1.IsBusy)
-                            this.Controller.WebServer.ClientAnswer("stop", true);
+                            this.Controller.WebServer.ClientAnswer("stop", true, new Dictionary<string, string>());
                     return;
 
                 case "server_time":
@@ -508,7 +527,7 @@ namespace ZigbeeLib
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this.Controller.WebServer.ClientAnswer(e.UserState.ToString(), false);
+            this.Controller.WebServer.ClientAnswer(e.UserState.ToString(), false, new Dictionary<string, string>() { { "statusReceipt", e.ProgressPercentage.ToString() } });
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -516,7 +535,25 @@ namespace ZigbeeLib
             // Without a transmission (no PCC, or no format from the integrations) the error
             // answer of ProgramReceipt stays.
             if (this.zTransmit == null) return;
-            this.Controller.WebServer.ClientAnswer(this.zTransmit.message, false);
+            this.Controller.WebServer.ClientAnswer(this.zTransmit.message, false, new Dictionary<string, string>() { { "statusReceipt", "100" }, { "finished", "1" } });
+        }
+
+        /// <summary>
+        /// Descarga el formato de las integraciones y lo devuelve en receipt_content; se envia al
+        /// panel cuando llega la confirmacion (sendReceiptConfirm)
+        /// </summary>
+        private void DownloadReceipt(Dictionary<string, string> parameters)
+        {
+            if (!this.Controller.MakeRequest("receipt_format", parameters, false))
+            {
+                this.logger.Error("No fue posible descargar el formato de las integraciones");
+                this.Controller.WebServer.ClientAnswer("No fue posible descargar el formato de las integraciones", true, new Dictionary<string, string>());
+                return;
+            }
+            this.downloaded = new Dictionary<string, string>(parameters);
+            this.downloaded["template"] = this.Controller.Response;
+            this.downloaded[parameters.ContainsKey("type") && parameters["type"] == "B" ? "bill" : "receipt"] = "1";
+            this.Controller.WebServer.ClientAnswer("Formato descargado", false, new Dictionary<string, string>() { { "receipt_content", this.Controller.Response } });
         }
 
         private void ProgramReceipt(Dictionary<string, string> parameters) { 

@@ -77,7 +77,7 @@ namespace ZigbeeLib
 
         /// <summary>
         /// Combina la venta con su plantilla ("plantilla", o recibo.txt / factura.txt junto al
-        /// ejecutable): cada {campo} de la plantilla se cambia por el valor de la venta.
+        /// ejecutable): cada @campo@ de la plantilla se cambia por el valor de la venta.
         /// </summary>
         public static string SaleDictionaryToPrintableTemplate(Dictionary<string, string> sale)
         {
@@ -97,7 +97,7 @@ namespace ZigbeeLib
             }
             foreach (KeyValuePair<string, string> field in sale)
             {
-                if (field.Key != "plantilla") template = template.Replace("{" + field.Key + "}", field.Value);
+                if (field.Key != "plantilla") template = template.Replace("@" + field.Key + "@", field.Value);
             }
             return template;
         }

@@ -215,7 +215,8 @@ namespace ZigbeeDevices
                         if (f[5] == "1" || !p.Formats.ContainsKey(kind)) p.Formats[kind] = new List<string>();
                         p.Formats[kind].Add(string.Join(";", f.Skip(7).Take(f.Length - 8)));
                         if (f[5] == f[6]) File.WriteAllLines(kind + "-" + p.Code + ".txt", p.Formats[kind]);
-                        break;
+                        // Format lines are taken without an answer; the service paces them.
+                        return;
                     case "Z":
                         Send(p.Code, ";CR;ACK");
                         foreach (string sale in p.UnacknowledgedSales.ToArray()) { string[] s = sale.Split(';'); s[19] = "1"; Send(p.Code, string.Join(";", s)); }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.IO.Compression;
 using System.Threading;
 using CalnoVio.Gui;
@@ -21,23 +22,26 @@ namespace CalnoVio.Tests
         readonly Process socat, devices, dominus, smtp;
         public readonly string Mail = Path.Combine(Path.GetTempPath(), "norrorix-mail-" + Guid.NewGuid().ToString("N"));
         readonly List<string> deviceLines = new List<string>();
+        public readonly List<string> DominusLines = new List<string>();
 
         public ServiceProcess()
         {
             socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/tmp/zigbee-service pty,raw,echo=0,link=/tmp/zigbee-devices") { UseShellExecute = false });
             for (int i = 0; i < 50 && !File.Exists("/tmp/zigbee-devices"); i++) Thread.Sleep(100);
+            Thread.Sleep(300); // socat sets the terminals raw and without echo after it links them
             File.Delete(Lock);
             File.Delete(Path.Combine(Bin, "zalnero.dbf"));
-            dominus = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/DominusServer.exe") { UseShellExecute = false, RedirectStandardOutput = true });
-            dominus.BeginOutputReadLine();
             Directory.CreateDirectory(Mail);
+            dominus = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/DominusServer.exe") { UseShellExecute = false, RedirectStandardOutput = true });
+            dominus.OutputDataReceived += (s, e) => { lock (DominusLines) if (e.Data != null) DominusLines.Add(e.Data); };
+            dominus.BeginOutputReadLine();
             Process.Start(new ProcessStartInfo(Bin + "/stubs/make-cert.sh", Mail) { UseShellExecute = false }).WaitForExit();
             smtp = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/SmtpServer.exe " + Mail) { UseShellExecute = false, RedirectStandardOutput = true });
             smtp.BeginOutputReadLine();
             Process.Start(new ProcessStartInfo("mono-service", string.Format("-l:{0} -d:{1} {1}/NorroRix.exe", Lock, Bin)) { UseShellExecute = false }).WaitForExit();
             devices = Process.Start(new ProcessStartInfo("mono", Bin + "/stubs/ZigbeeDevices.exe /tmp/zigbee-devices")
             {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Path.GetTempPath()
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Mail
             });
             devices.OutputDataReceived += (s, e) => { lock (deviceLines) if (e.Data != null) deviceLines.Add(e.Data); };
             devices.BeginOutputReadLine();
@@ -165,6 +169,66 @@ namespace CalnoVio.Tests
                 Assert.Contains(zip.Entries, entry => entry.Name.StartsWith("norrorix-"));
             }
             Assert.Contains("Subject: =?utf-8?Q?Backup=20de=20Bit=C3=A1coras", File.ReadAllText(zips[0].Substring(0, zips[0].IndexOf("-logs-")) + ".eml"));
+        }
+
+        /// <summary>
+        /// Polls the receipt panel's progress, as the panel does, until the transfer ends: its last
+        /// answer ("finished"), or "stop" once it is over. Returns the answers seen.
+        /// </summary>
+        List<string> ReceiptStatus(string command, string pcc)
+        {
+            List<string> seen = new List<string>();
+            GuiTests.WaitFor(() =>
+            {
+                HubAnswer answer = service.Ask("command", command, "pcc", pcc, "statusReceipt", "");
+                seen.Add(answer.message);
+                return answer.data.ContainsKey("finished") || answer.message == "stop";
+            });
+            return seen;
+        }
+
+        [Fact]
+        public void ReceiptFormatFromAFileReachesThePanel()
+        {
+            service.Ask("command", "program_receipt", "pcc", "PCC010", "template", "LINEA UNO||LINEA DOS||FIN", "receipt", "1");
+            ReceiptStatus("program_receipt", "PCC010");
+            Assert.Equal(new[] { "LINEA UNO", "LINEA DOS", "FIN" }, File.ReadAllLines(Path.Combine(service.Mail, "recibo-PCC010.txt")));
+        }
+
+        [Fact]
+        public void ReceiptFormatIsDownloadedPreviewedAndSentOnConfirm()
+        {
+            Assert.True(service.Ask("command", "download_receipt", "pcc", "PCC011", "type", "B", "username", "supervisor", "password", "mala").error);
+            HubAnswer preview = service.Ask("command", "download_receipt", "pcc", "PCC011", "type", "B", "username", "supervisor", "password", "super123");
+            Assert.StartsWith("ESTACION DE EJEMPLO\nFactura @factura@", preview.data["receipt_content"].Replace("\r", ""));
+            service.Ask("command", "download_receipt", "pcc", "PCC011", "sendReceiptConfirm", "");
+            ReceiptStatus("download_receipt", "PCC011");
+            Assert.Equal("Total @valor@", File.ReadAllLines(Path.Combine(service.Mail, "factura-PCC011.txt"))[2]);
+        }
+
+        [Fact]
+        public void ReceiptFormatTransferIsCancelled()
+        {
+            service.Ask("command", "program_receipt", "pcc", "PCC012", "template", string.Join("||", Enumerable.Range(1, 30)), "receipt", "1");
+            Assert.StartsWith("=== ", service.Ask("command", "program_receipt", "pcc", "PCC012", "statusReceipt", "").message);
+            service.Ask("command", "program_receipt", "pcc", "PCC012", "cancelReceipt", "");
+            ReceiptStatus("program_receipt", "PCC012");
+            Assert.False(File.Exists(Path.Combine(service.Mail, "recibo-PCC012.txt")));
+        }
+
+        [Fact]
+        public void SalesAreReprintedAndReceiptsPrintedOnZigbeePrinters()
+        {
+            service.Device("sale PCC013 1 1 2000", "<- ");
+            string stored;
+            lock (service.DominusLines) stored = service.DominusLines.FindLast(l => l.Contains("guardada: PCC013"));
+            string sale = stored.Split(' ')[1];
+            Assert.Equal("Venta impresa en la PRT005", service.Ask("command", "print", "sale", sale, "prt", "PRT005", "username", "supervisor", "password", "super123").message);
+            Assert.Contains("Volumen 2000", File.ReadAllText(Path.Combine(service.Mail, "printed-PRT005.txt")));
+            Assert.Contains("No se encontro la venta 999", service.Ask("command", "print", "sale", "999", "prt", "PRT005", "username", "supervisor", "password", "super123").message);
+            Assert.False(service.Ask("command", "print_receipt", "prt", "PRT006", "factura", "1").error);
+            Assert.Contains("Factura 1", File.ReadAllText(Path.Combine(service.Mail, "printed-PRT006.txt")));
+            Assert.Contains("impresora", service.Ask("command", "print_receipt", "factura", "1").message);
         }
 
         [Fact]

@@ -110,7 +110,7 @@ namespace CalnoVio.Tests
             Dictionary<string, string> sale = ZigbeePrint.CsvSaleInfoToDictionary("PCC001" + Sale);
             Assert.Equal("123", sale["recibo"]);
             Assert.Equal("10000", sale["valor"]);
-            sale["plantilla"] = "Recibo {recibo}\r\nTotal: {valor}\r\n?S?D?B";
+            sale["plantilla"] = "Recibo @recibo@\r\nTotal: @valor@\r\n?S?D?B";
             string template = ZigbeePrint.SaleDictionaryToPrintableTemplate(sale);
             Assert.Equal("Recibo 123|Total: 10000|?S?D?B", ZigbeePrint.PrintableTemplateToCommands(template));
             Assert.Throws<FormatException>(() => ZigbeePrint.CsvSaleInfoToDictionary("PCC001;VE;1"));

@@ -388,6 +388,8 @@ namespace CalnoVio.Gui.ConfigForms
         private void btnLoadReceipt_Click(object sender, EventArgs e)
         {
             this.path = this.txtFileFrom.Text;
+            // A loaded file is sent as it is, even after a download was previewed.
+            this.commandTimerStatus = string.Empty;
             
             if (this.txtFileFrom.Text == "")
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace CalnoVio.Gui.ConfigForms
@@ -93,16 +92,12 @@ namespace CalnoVio.Gui.ConfigForms
             answered = false;
             if (auth.LocalAuth(username, password) || auth.ConfigIniAuth(username, password)) return;
 
-            showMessageVisor("", "Autenticando con el servicio", txtMessageVisor, "PROC", pictureStatusButton);
-            Thread thread = new Thread(delegate()
+            // On this thread, as the other two: the main window switches its panels on the answer.
+            auth.IntegrationAuth(username, password);
+            if (!answered)
             {
-                auth.IntegrationAuth(username, password);
-                if (!answered)
-                {
-                    showMessageVisor("", "No fue posible autenticar con el servicio", txtMessageVisor, "ERROR", pictureStatusButton);
-                }
-            });
-            thread.Start();
+                showMessageVisor("", "No fue posible autenticar con el servicio", txtMessageVisor, "ERROR", pictureStatusButton);
+            }
         }
 
         private void btnLogout_Click(object sender, EventArgs e)

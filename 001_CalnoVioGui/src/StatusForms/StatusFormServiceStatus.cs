@@ -17,6 +17,7 @@ namespace CalnoVio.Gui.StatusForms
         private Label lblStatus = new Label();
         private System.Windows.Forms.Timer timerStatus = new System.Windows.Forms.Timer();
         private bool asking;
+        private bool online;
 
         public StatusFormServiceStatus()
         {
@@ -46,23 +47,29 @@ namespace CalnoVio.Gui.StatusForms
             string status = Program.ServiceStatus("NorroRix");
             ThreadPool.QueueUserWorkItem(delegate
             {
-                bool online = false;
+                bool online = this.online;
                 WebClient client = WebClient.factory();
-                try
+                // The panels share the client: the status is asked only while none of them is.
+                if (!client.Busy && Monitor.TryEnter(client))
                 {
-                    // The shared client serves one request at a time.
-                    lock (client)
+                    try
                     {
                         client.Clear();
                         client.Add("command", "status");
                         online = !client.RetreiveJson().error;
                     }
-                }
-                catch (Exception)
-                {
+                    catch (Exception)
+                    {
+                        online = false;
+                    }
+                    finally
+                    {
+                        Monitor.Exit(client);
+                    }
                 }
                 HelperControls.UIThread(this, () =>
                 {
+                    this.online = online;
                     this.lblStatus.Text = status + Environment.NewLine + (online ? "web: en línea" : "web: sin respuesta");
                     this.pictureStatus.Image = status == "running" || online ? Properties.Resources.ok_icon : Properties.Resources.fail_icon;
                     asking = false;
