@@ -141,7 +141,7 @@ namespace ZigbeeLib
 
         /// <summary>
         /// Pasa la trama a cada integracion en su orden y devuelve la respuesta para el panel: la
-        /// de la primera integracion que quede como final o, si ninguna, la ultima no vacia. La
+        /// de la primera integracion que quede como final o, si ninguna, la primera no vacia. La
         /// respuesta va sin el codigo del panel. Los reportes de estado (CR) e inactividad (CC)
         /// solo se informan: no llevan respuesta.
         /// </summary>
@@ -149,7 +149,7 @@ namespace ZigbeeLib
         {
             string type = frame.Split(';')[1];
             string answer = null;
-            string last = null;
+            string first = null;
             foreach (IIntegration integration in Integrations)
             {
                 try
@@ -158,17 +158,17 @@ namespace ZigbeeLib
                 }
                 catch (Exception e)
                 {
+                    // An integration that rejects a frame by throwing leaves its refusal in Response.
                     logger.Error("Error procesando {0} del {1} en {2}: {3}", type, pcc, integration.Name, e.Message);
-                    continue;
                 }
                 if (type == "CR" || type == "CC") continue;
                 string response = integration.Response;
                 if (String.IsNullOrEmpty(response)) continue;
                 if (response.StartsWith(pcc)) response = response.Substring(pcc.Length);
-                last = response;
+                if (first == null) first = response;
                 if (answer == null && integration.IsFinal) answer = response;
             }
-            return answer ?? last;
+            return answer ?? first;
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace CalnoVio.Tests
                 central.Final = false;
                 Send("PCC001;CR;ACK");
                 Send("PCC001;CI;20261213180000;20261213060000;1;1;2;1000000;1040000;3000000;3100000;11;0;2500;0;0;0;");
-                Assert.Equal(";ACK0;local", fromController.ReadLine().Substring(6));
+                Assert.Equal(";ACK0;central", fromController.ReadLine().Substring(6));
                 Assert.Equal(new[] { "central:VE", "local:VE", "central:CR", "local:CR", "central:CI", "local:CI" }, seen);
 
                 Assert.True(controller.MakeRequest("server_time", new Dictionary<string, string>(), false));
