@@ -7,7 +7,8 @@ using System.Text;
 namespace ZigbeeLib
 {
     /// <summary>
-    /// Puerto serie del coordinador Zigbee. Cada paquete viaja como una linea terminada en "\n".
+    /// Puerto serie del coordinador Zigbee. Cada paquete viaja terminado en "\r"; puede llevar
+    /// "\n" dentro (saltos de linea para la pantalla del panel).
     /// </summary>
     public class ZigbeeSerialPort
     {
@@ -63,7 +64,14 @@ namespace ZigbeeLib
         /// </summary>
         public string ReadLine()
         {
-            return reader.ReadLine();
+            StringBuilder package = new StringBuilder();
+            int c;
+            while ((c = reader.Read()) >= 0)
+            {
+                if (c == '\r') return package.ToString();
+                package.Append((char)c);
+            }
+            return package.Length > 0 ? package.ToString() : null;
         }
 
         /// <summary>
@@ -76,7 +84,7 @@ namespace ZigbeeLib
             {
                 throw new InvalidOperationException("El puerto " + PortName + " no esta abierto");
             }
-            byte[] bytes = Encoding.ASCII.GetBytes(package + "\n");
+            byte[] bytes = Encoding.ASCII.GetBytes(package + "\r");
             lock (this)
             {
                 output.Write(bytes, 0, bytes.Length);

@@ -69,10 +69,10 @@ namespace ElsavanServer
                         return "2";
                     return sales.Add(p["pcc"] + p["fecha"] + p["recibo"]) ? "1" : "3";
                 case "AgregarCierreTurno":
-                    // pcc;CI;end;start;hoses;;record,record,...
+                    // pcc;CI;end;start;hoses;;record,record,... (each record ';'-separated)
                     string[] close = p["trama"].Split(';');
                     int hoses;
-                    if (close.Length < 7 || !int.TryParse(close[4], out hoses) || close[6].Split(',').Length != hoses) return "2";
+                    if (close.Length < 7 || !int.TryParse(close[4], out hoses) || string.Join(";", close.Skip(6)).Split(',').Length != hoses) return "2";
                     return closes.Add(close[0] + close[2] + close[3]) ? "1" : "3";
                 case "GetCliente":
                     // 1 and 2: chip, 3: account, 4: plate

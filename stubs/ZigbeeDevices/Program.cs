@@ -74,7 +74,7 @@ namespace ZigbeeDevices
 
         static void Send(string code, string frame)
         {
-            byte[] bytes = Encoding.ASCII.GetBytes(code + frame + "\n");
+            byte[] bytes = Encoding.ASCII.GetBytes(code + frame + "\r");
             lock (writing) { link.Write(bytes, 0, bytes.Length); link.Flush(); }
             Console.WriteLine("{0} -> {1}", code, frame);
         }
@@ -83,13 +83,13 @@ namespace ZigbeeDevices
         {
             StreamReader reader = new StreamReader(link, Encoding.ASCII);
             string line;
-            while ((line = reader.ReadLine()) != null)
+            while ((line = ReadFrame(reader)) != null)
             {
                 line = line.Trim();
                 int separator = line.IndexOf(';');
                 if (separator < 1) continue;
                 string code = line.Substring(0, separator), frame = line.Substring(separator);
-                Console.WriteLine("{0} <- {1}", code, frame);
+                Console.WriteLine("{0} <- {1}", code, frame.Replace("\n", "\\n"));
                 try
                 {
                     if (code.StartsWith("PRT")) Printer(code, frame);
@@ -102,6 +102,21 @@ namespace ZigbeeDevices
                     Send(code, ";CR;NACK");
                 }
             }
+        }
+
+        /// <summary>
+        /// A packet ends in '\r'; a '\n' inside it is part of a panel's display text.
+        /// </summary>
+        static string ReadFrame(StreamReader reader)
+        {
+            StringBuilder frame = new StringBuilder();
+            int c;
+            while ((c = reader.Read()) >= 0)
+            {
+                if (c == '\r') return frame.ToString();
+                frame.Append((char)c);
+            }
+            return null;
         }
 
         static void Printer(string code, string frame)

@@ -75,9 +75,20 @@ namespace CalnoVio.Tests
             return new ZigbeeSerialPort(link + "-a", 9600);
         }
 
+        /// <summary>
+        /// The next packet from the controller; packets end in '\r'.
+        /// </summary>
+        string Read()
+        {
+            StringBuilder packet = new StringBuilder();
+            int c;
+            while ((c = fromController.Read()) != '\r') packet.Append((char)c);
+            return packet.ToString();
+        }
+
         void Send(string line)
         {
-            byte[] bytes = Encoding.ASCII.GetBytes(line + "\n");
+            byte[] bytes = Encoding.ASCII.GetBytes(line + "\r");
             device.Write(bytes, 0, bytes.Length);
             device.Flush();
         }
@@ -92,14 +103,14 @@ namespace CalnoVio.Tests
             try
             {
                 Send("PCC001;VE;20261213100000;123;1;1;2;2500;4000;10000;0;0;;25005F3669;;;0;456;0;0;0;");
-                Assert.Equal("PCC001;ACK0;central", fromController.ReadLine());
+                Assert.Equal("PCC001;ACK0;central", Read());
                 Assert.Equal(new[] { "central:VE", "local:VE" }, seen);
                 Assert.Contains("PCC001", controller.PccList);
 
                 central.Final = false;
                 Send("PCC001;CR;ACK");
                 Send("PCC001;CI;20261213180000;20261213060000;1;1;2;1000000;1040000;3000000;3100000;11;0;2500;0;0;0;");
-                Assert.Equal(";ACK0;central", fromController.ReadLine().Substring(6));
+                Assert.Equal(";ACK0;central", Read().Substring(6));
                 Assert.Equal(new[] { "central:VE", "local:VE", "central:CR", "local:CR", "central:CI", "local:CI" }, seen);
 
                 Assert.True(controller.MakeRequest("server_time", new Dictionary<string, string>(), false));
@@ -139,19 +150,19 @@ namespace CalnoVio.Tests
             {
                 Thread panel = new Thread(() =>
                 {
-                    Assert.Equal("PCC001;CR;2;A;", fromController.ReadLine());
+                    Assert.Equal("PCC001;CR;2;A;", Read());
                     Send("PCC001;CR;2;A;20261213100000;2;4;3;07;01;PRT001;PRT002;1;1.2;20260101;1200;5;0;");
-                    Assert.Equal("PCC001;CR;2;D;", fromController.ReadLine());
+                    Assert.Equal("PCC001;CR;2;D;", Read());
                     Send("PCC001;CR;2;D;2;4;1000;2000;3000;0;0;0;0;0;0;0;");
-                    Assert.Equal("PCC001;CR;2;G;", fromController.ReadLine());
+                    Assert.Equal("PCC001;CR;2;G;", Read());
                     Send("PCC001;CR;2;G;0;1;0;0;0;0;0;0;1;5;4;1;2;1;1;1;2;0;0;0;0;");
-                    Assert.Equal("PCC001;CR;2;K;", fromController.ReadLine());
+                    Assert.Equal("PCC001;CR;2;K;", Read());
                     Send("PCC001;CR;2;K;101;1;5000;33;FE;");
-                    Assert.Equal("PCC001;CR;2;F;", fromController.ReadLine());
+                    Assert.Equal("PCC001;CR;2;F;", Read());
                     Send("PCC001;CR;ACK");
-                    Assert.Equal("PCC001;CR;2;1;", fromController.ReadLine());
+                    Assert.Equal("PCC001;CR;2;1;", Read());
                     Send("PCC001;CR;NACK");
-                    Assert.Equal("PCC001;CR;2;0;", fromController.ReadLine());
+                    Assert.Equal("PCC001;CR;2;0;", Read());
                     Send("PCC001;IN;20261213100500;1;2;");
                 });
                 panel.Start();

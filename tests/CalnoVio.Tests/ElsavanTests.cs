@@ -50,10 +50,13 @@ namespace CalnoVio.Tests
 
         string Ask(string frame)
         {
-            byte[] bytes = Encoding.ASCII.GetBytes("PCC001" + frame + "\n");
+            byte[] bytes = Encoding.ASCII.GetBytes("PCC001" + frame + "\r");
             panel.Write(bytes, 0, bytes.Length);
             panel.Flush();
-            return fromController.ReadLine().Substring(6);
+            StringBuilder answer = new StringBuilder();
+            int c;
+            while ((c = fromController.Read()) != '\r') answer.Append((char)c);
+            return answer.ToString().Substring(6);
         }
 
         [Fact]
