@@ -73,7 +73,35 @@ namespace CalnoVio.Gui
             Busy = true;
             try
             {
-                return Retreive();
+                StringBuilder query = new StringBuilder(url + "?");
+                foreach (KeyValuePair<string, string> parameter in parameters)
+                {
+                    query.Append(parameter.Key + "=" + Uri.EscapeUriString(parameter.Value ?? "") + "&");
+                }
+
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(query.ToString().TrimEnd('&'));
+                request.Timeout = 15000;
+                string body;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+
+                int start = body.IndexOf("callbackFunc(");
+                if (start < 0 || body.LastIndexOf(')') < start)
+                {
+                    throw new WebException("El servicio no envió una respuesta: " + body);
+                }
+                start += "callbackFunc(".Length;
+                HubAnswer answer = JsonConvert.DeserializeObject<HubAnswer>(body.Substring(start, body.LastIndexOf(')') - start));
+
+                ResponseRecivedEventHandler handler = this.ResponseRecived;
+                if (handler != null)
+                {
+                    handler(this, answer);
+                }
+                return answer;
             }
             finally
             {
@@ -85,38 +113,5 @@ namespace CalnoVio.Gui
         /// Mientras una peticion espera su respuesta
         /// </summary>
         public bool Busy { get; private set; }
-
-        private HubAnswer Retreive()
-        {
-            StringBuilder query = new StringBuilder(url + "?");
-            foreach (KeyValuePair<string, string> parameter in parameters)
-            {
-                query.Append(parameter.Key + "=" + Uri.EscapeUriString(parameter.Value ?? "") + "&");
-            }
-
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(query.ToString().TrimEnd('&'));
-            request.Timeout = 15000;
-            string body;
-            using (WebResponse response = request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                body = reader.ReadToEnd();
-            }
-
-            int start = body.IndexOf("callbackFunc(");
-            if (start < 0 || body.LastIndexOf(')') < start)
-            {
-                throw new WebException("El servicio no envió una respuesta: " + body);
-            }
-            start += "callbackFunc(".Length;
-            HubAnswer answer = JsonConvert.DeserializeObject<HubAnswer>(body.Substring(start, body.LastIndexOf(')') - start));
-
-            ResponseRecivedEventHandler handler = this.ResponseRecived;
-            if (handler != null)
-            {
-                handler(this, answer);
-            }
-            return answer;
-        }
     }
 }

@@ -1,6 +1,3 @@
-using System;
-using ZigbeeLib.Exceptions;
-
 namespace ZigbeeLib.AlneDex
 {
     public partial class IntegrateDominus
@@ -11,7 +8,7 @@ namespace ZigbeeLib.AlneDex
         /// </summary>
         private bool ProcessQuadatorShiftStart(string pcc, string frame)
         {
-            return this.SendQuadatorFrame(pcc, frame, "el inicio de turno");
+            return this.ProcessQuadatorSale(pcc, frame);
         }
 
         /// <summary>
@@ -19,34 +16,7 @@ namespace ZigbeeLib.AlneDex
         /// </summary>
         private bool ProcessQuadatorClose(string pcc, string frame)
         {
-            return this.SendQuadatorFrame(pcc, frame, "el cierre");
-        }
-
-        private bool SendQuadatorFrame(string pcc, string frame, string what)
-        {
-            this.LastQuery = this.DominusUrl + "/gasstation/csvapi/index/?q=" + encrypt(pcc + frame);
-            logger.Trace("Procesando {0} quadator en {1}: {2}", what, this.Name, this.LastQuery);
-
-            if ( ! _disable_crypto )
-                web.Hash = HashPassword(pcc + frame);
-
-            web.Fetch(this.LastQuery);
-
-            // Si la respuesta es vacia se toma como paquete no procesado (ConnectionErrorException)
-            if (web.Result.Length == 0)
-            {
-                throw new ConnectionErrorException("Posible error de conexion con servidor-central.example. No se recibio respuesta");
-            }
-
-            Response = web.Result.Substring(6);
-
-            string[] respuestas = web.Result.Split(';');
-            if (respuestas[1] == "ACK0")
-                logger.Info("Se registro {0} quadator del {1} en Dominus exitosamente", what, pcc);
-            else
-                logger.Warn("Dominus no registro {0} quadator del {1}: {2}", what, pcc, web.Result);
-
-            return true;
+            return this.ProcessQuadatorSale(pcc, frame);
         }
         #endregion
     }

@@ -46,7 +46,8 @@ namespace ZigbeeLib
             catch (IOException)
             {
                 if (!File.Exists(PortName)) throw;
-                stream = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite);
+                // Unbuffered: Mono's FileStream writes its buffer out whole, what it last read too
+                stream = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.None, 1);
             }
             reader = new StreamReader(stream, Encoding.ASCII);
         }

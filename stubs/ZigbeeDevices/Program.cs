@@ -52,7 +52,8 @@ namespace ZigbeeDevices
 
         static void Main(string[] args)
         {
-            link = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite);
+            // Unbuffered: Mono's FileStream writes its buffer out whole, what it last read too
+            link = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.None, 1);
             new Thread(ReadLink) { IsBackground = true }.Start();
             Console.WriteLine("Dispositivos Zigbee en {0}", args[0]);
             string command;

@@ -58,7 +58,7 @@ namespace CalnoVio.Tests
             socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}-a pty,raw,echo=0,link={0}-b", link)) { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(link + "-a") && File.Exists(link + "-b")); i++) Thread.Sleep(100);
             Thread.Sleep(300); // socat sets the terminals raw and without echo after it links them
-            device = new FileStream(link + "-b", FileMode.Open, FileAccess.ReadWrite);
+            device = new FileStream(link + "-b", FileMode.Open, FileAccess.ReadWrite, FileShare.None, 1);
             fromController = new StreamReader(device, Encoding.ASCII);
         }
 

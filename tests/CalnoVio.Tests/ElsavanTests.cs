@@ -37,9 +37,8 @@ namespace CalnoVio.Tests
             integration.Settings(config);
             integration.Startup();
             controller = new IaController(new ZigbeeSerialPort(link + "-a", 9600), null, new List<IIntegration> { integration });
-            // Apart streams: on Mono a read-write FileStream on a terminal writes its read buffer out again.
-            panel = new FileStream(link + "-b", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
-            fromController = new StreamReader(new FileStream(link + "-b", FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.ASCII);
+            panel = new FileStream(link + "-b", FileMode.Open, FileAccess.ReadWrite, FileShare.None, 1);
+            fromController = new StreamReader(panel, Encoding.ASCII);
         }
 
         public void Dispose()
