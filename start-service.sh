@@ -14,7 +14,7 @@ dominus_pid=$!
 mkdir -p stubs/mail && stubs/make-cert.sh stubs/mail
 mono stubs/SmtpServer.exe stubs/mail > /tmp/smtp.log 2>&1 &
 smtp_pid=$!
-trap 'kill "$(cat /tmp/norrorix.lock 2>/dev/null)" 2>/dev/null; rm -f /tmp/norrorix.lock; kill $socat_pid $dominus_pid $smtp_pid 2>/dev/null' EXIT
+trap 'set +e; kill "$(cat /tmp/norrorix.lock 2>/dev/null)" 2>/dev/null; rm -f /tmp/norrorix.lock; kill $socat_pid $dominus_pid $smtp_pid 2>/dev/null' EXIT
 for _ in $(seq 50); do [ -e /tmp/zigbee-devices ] && break; sleep 0.1; done
 sleep 0.5  # socat sets the terminals raw and without echo after it links them
 rm -f /tmp/norrorix.lock

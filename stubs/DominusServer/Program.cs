@@ -2,8 +2,8 @@
 // (002_ZigbeeLibAlneDex). It answers GET <url>/gasstation/csvapi/index/?q=<pcc>;<type>;... on
 // this machine with the ';'-separated answers the integration parses, and does the work behind
 // them: stores sales and shift closes (in memory, printed on its console), looks chips,
-// employees and users up in dominus-data.txt, keeps receipt and bill formats, printable sales
-// and programmed tasks, records status and inactivity reports and gives its own time. Payloads
+// employees and users up in dominus-data.txt, keeps receipt and bill formats and printable
+// sales, acknowledges status and inactivity reports and gives its own time. Payloads
 // come unencrypted (the integration's default, _disable_crypto).
 //
 //   mono DominusServer.exe [prefix]     (default http://127.0.0.1:50510/web/)
@@ -21,7 +21,6 @@ namespace DominusServer
         static readonly List<string[]> data = new List<string[]>();
         static readonly List<string> sales = new List<string>();
         static readonly HashSet<string> closes = new HashSet<string>();
-        static readonly List<string> reports = new List<string>();
 
         static void Main(string[] args)
         {
@@ -72,7 +71,6 @@ namespace DominusServer
                     return pcc + ";CI;ACK0;";
                 case "TI":
                 case "TC":
-                    reports.Add(query);
                     return pcc + ";ACK0;" + q[2];
                 case "VA":
                 case "TA":
@@ -89,13 +87,10 @@ namespace DominusServer
                         : string.Format("{0};VI;{1};1;{2};{3};;;000000;0;0;1;000000;Empleado", pcc, q[2], employee[2], employee[3]);
                 case "CR":
                 case "CC":
-                    reports.Add(query);
                     Console.WriteLine("reporte {0} del {1}", q[1], pcc);
                     return pcc + ";" + q[1] + ";ACK0;";
                 case "TT":
                     return DateTime.Now.ToString("yyyyMMddHHmmss");
-                case "TK":
-                    return string.Join("|", data.Where(d => d[0] == "task" && q.Skip(2).Contains(d[1])).Select(d => d[1] + ";" + string.Join(";", d.Skip(2))));
                 case "AU":
                     string[] user = Find("user", q[2].Substring(2));
                     if (user == null || q[3].Substring(2) != user[2]) return "01NACK;07Usuario o clave incorrectos";
