@@ -47,10 +47,18 @@ namespace CalnoVio.Gui
             return WebClient.client;
         }
 
+        /// <summary>
+        /// Empieza una peticion de un panel: desde aqui hasta que RetreiveJson termina, el estado
+        /// del servicio no se avisa (ver RaiseStatus).
+        /// </summary>
         public void Clear()
         {
-            parameters.Clear();
-            Command = null;
+            lock (parameters)
+            {
+                parameters.Clear();
+                Command = null;
+                Busy = true;
+            }
         }
 
         /// <summary>
@@ -58,10 +66,13 @@ namespace CalnoVio.Gui
         /// </summary>
         public void Add(string key, string value)
         {
-            if (key == "command") Command = value;
-            int index = parameters.FindIndex(parameter => parameter.Key == key);
-            if (index < 0) parameters.Add(new KeyValuePair<string, string>(key, value));
-            else parameters[index] = new KeyValuePair<string, string>(key, value);
+            lock (parameters)
+            {
+                if (key == "command") Command = value;
+                int index = parameters.FindIndex(parameter => parameter.Key == key);
+                if (index < 0) parameters.Add(new KeyValuePair<string, string>(key, value));
+                else parameters[index] = new KeyValuePair<string, string>(key, value);
+            }
         }
 
         /// <summary>
@@ -73,34 +84,8 @@ namespace CalnoVio.Gui
             Busy = true;
             try
             {
-                StringBuilder query = new StringBuilder(url + "?");
-                foreach (KeyValuePair<string, string> parameter in parameters)
-                {
-                    query.Append(parameter.Key + "=" + Uri.EscapeUriString(parameter.Value ?? "") + "&");
-                }
-
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(query.ToString().TrimEnd('&'));
-                request.Timeout = 15000;
-                string body;
-                using (WebResponse response = request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                {
-                    body = reader.ReadToEnd();
-                }
-
-                int start = body.IndexOf("callbackFunc(");
-                if (start < 0 || body.LastIndexOf(')') < start)
-                {
-                    throw new WebException("El servicio no envió una respuesta: " + body);
-                }
-                start += "callbackFunc(".Length;
-                HubAnswer answer = JsonConvert.DeserializeObject<HubAnswer>(body.Substring(start, body.LastIndexOf(')') - start));
-
-                ResponseRecivedEventHandler handler = this.ResponseRecived;
-                if (handler != null)
-                {
-                    handler(this, answer);
-                }
+                HubAnswer answer = Request(parameters);
+                Raise(answer);
                 return answer;
             }
             finally
@@ -110,7 +95,82 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Mientras una peticion espera su respuesta
+        /// Pide el estado del propio servicio en una peticion aparte, sin tocar la de los paneles
+        /// (sus parametros ni Command), y no la avisa: eso lo hace RaiseStatus.
+        /// </summary>
+        public HubAnswer RetreiveStatus()
+        {
+            return Request(new[] { new KeyValuePair<string, string>("command", "status") });
+        }
+
+        /// <summary>
+        /// Avisa el estado del servicio (la barra de estado lo muestra) con Command "status", solo
+        /// si ningun panel arma o espera una peticion; un Clear o Add espera a que termine. Se
+        /// llama en el hilo de la ventana, donde los manejadores no esperan a ese mismo hilo.
+        /// </summary>
+        public void RaiseStatus(HubAnswer answer)
+        {
+            lock (parameters)
+            {
+                if (Busy) return;
+                string command = Command;
+                Command = "status";
+                try
+                {
+                    Raise(answer);
+                }
+                finally
+                {
+                    Command = command;
+                }
+            }
+        }
+
+        private void Raise(HubAnswer answer)
+        {
+            ResponseRecivedEventHandler handler = this.ResponseRecived;
+            if (handler != null)
+            {
+                handler(this, answer);
+            }
+        }
+
+        /// <summary>
+        /// Una peticion GET en una conexion que se cierra con la respuesta, como la cierra el
+        /// servidor web del servicio.
+        /// </summary>
+        private HubAnswer Request(IEnumerable<KeyValuePair<string, string>> request)
+        {
+            StringBuilder query = new StringBuilder(url + "?");
+            lock (parameters)
+            {
+                foreach (KeyValuePair<string, string> parameter in request)
+                {
+                    query.Append(parameter.Key + "=" + Uri.EscapeUriString(parameter.Value ?? "") + "&");
+                }
+            }
+
+            HttpWebRequest web = (HttpWebRequest)WebRequest.Create(query.ToString().TrimEnd('&'));
+            web.Timeout = 15000;
+            web.KeepAlive = false;
+            string body;
+            using (WebResponse response = web.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                body = reader.ReadToEnd();
+            }
+
+            int start = body.IndexOf("callbackFunc(");
+            if (start < 0 || body.LastIndexOf(')') < start)
+            {
+                throw new WebException("El servicio no envió una respuesta: " + body);
+            }
+            start += "callbackFunc(".Length;
+            return JsonConvert.DeserializeObject<HubAnswer>(body.Substring(start, body.LastIndexOf(')') - start));
+        }
+
+        /// <summary>
+        /// Mientras un panel arma una peticion o espera su respuesta
         /// </summary>
         public bool Busy { get; private set; }
     }

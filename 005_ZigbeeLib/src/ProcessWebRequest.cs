@@ -547,7 +547,7 @@ namespace ZigbeeLib
             if (!this.Controller.MakeRequest("receipt_format", parameters, false))
             {
                 this.logger.Error("No fue posible descargar el formato de las integraciones");
-                this.Controller.WebServer.ClientAnswer("No fue posible descargar el formato de las integraciones", true, new Dictionary<string, string>());
+                this.Controller.WebServer.ClientAnswer("No fue posible descargar el formato de las integraciones", true, null);
                 return;
             }
             this.downloaded = new Dictionary<string, string>(parameters);

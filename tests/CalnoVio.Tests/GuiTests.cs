@@ -27,18 +27,39 @@ namespace CalnoVio.Tests
         {
             FrmStart form = null;
             ManualResetEvent shown = new ManualResetEvent(false);
+            Exception failure = null;
             Thread ui = new Thread(() =>
             {
-                form = new FrmStart();
-                form.Shown += (s, e) => shown.Set();
-                Application.Run(form);
+                try
+                {
+                    form = new FrmStart();
+                    form.Shown += (s, e) => { CreateHandles(form); shown.Set(); };
+                    Application.Run(form);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                finally
+                {
+                    shown.Set(); // a window that ends before it is shown fails the tests instead of holding them
+                }
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
             shown.WaitOne();
+            if (form == null) throw new InvalidOperationException("The main window did not start", failure);
             return form;
         });
+
+        // Every control gets its window on the UI thread, hidden panels too, so that an answer
+        // handed to a panel on a test's thread is shown through the UI thread, as in the program.
+        static void CreateHandles(Control control)
+        {
+            IntPtr handle = control.Handle;
+            foreach (Control child in control.Controls) CreateHandles(child);
+        }
 
         internal static T OnUi<T>(Func<T> code)
         {
@@ -50,7 +71,7 @@ namespace CalnoVio.Tests
             get { return (Panel)typeof(FrmStart).GetField("panelMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window.Value); }
         }
 
-        static VConfigForm Panel(string name)
+        internal static VConfigForm Panel(string name)
         {
             return PanelMain.Controls.Cast<VConfigForm>().First(f => f.Name == name);
         }
@@ -96,6 +117,21 @@ namespace CalnoVio.Tests
             OnUi(() => { auth.LogOut(); return true; });
             Assert.False(Panel("ConfigFormPccOther").Button.Available);
             Assert.True(Panel("StatusFormPccInfo").Button.Available);
+        }
+
+        [Fact]
+        public void ProductsPanelAsksForAProductOnEachHoseBeforeSending()
+        {
+            VConfigForm products = Panel("ConfigFormPccProducts");
+            string shown = OnUi(() =>
+            {
+                window.Value.UserProfile = "soporte";
+                products.Button.PerformClick();
+                ((Button)products.Controls.Find("btnSaveProdxHoses", true)[0]).PerformClick();
+                Auth.factory().LogOut();
+                return products.Controls.Find("txtMessageVisor", true)[0].Text;
+            });
+            Assert.Contains("seleccione un Producto en cada manguera", shown);
         }
 
         [Fact]

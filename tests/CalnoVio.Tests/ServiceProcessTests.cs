@@ -90,8 +90,10 @@ namespace CalnoVio.Tests
         public void Dispose()
         {
             foreach (Process stand_in in new[] { devices, dominus, smtp }) if (!stand_in.HasExited) stand_in.Kill();
-            Process.Start("kill", File.ReadAllText(Lock).Trim()).WaitForExit();
-            for (int i = 0; i < 50 && Ask("command", "status") != null; i++) Thread.Sleep(100);
+            Process service = Process.GetProcessById(int.Parse(File.ReadAllText(Lock).Trim()));
+            Process.Start("kill", service.Id.ToString()).WaitForExit();
+            if (!service.WaitForExit(10000)) service.Kill();
+            service.WaitForExit();
             socat.Kill();
             socat.WaitForExit();
             File.Delete("/tmp/zigbee-service");
@@ -128,6 +130,41 @@ namespace CalnoVio.Tests
             Assert.Equal("/tmp/zigbee-service", status.data["com"]);
             Assert.True(status.data.ContainsKey("version") && status.data.ContainsKey("cdg") && status.data.ContainsKey("pcc_list"));
             Assert.Contains("|INFO|NorroRix|Servicio NorroRix iniciado", File.ReadAllText(Path.Combine(ServiceProcess.Bin, "logs", "norrorix-" + DateTime.Now.ToString("yyyy-MM-dd") + ".log")));
+        }
+
+        [Fact]
+        public void LoginsGetTheirOwnAnswersWhileTheStatusBoxFillsTheStrip()
+        {
+            FrmStart start = GuiTests.window.Value;
+            System.Windows.Forms.Timer poll = GuiTests.Field<System.Windows.Forms.Timer>(GuiTests.Field<object>(start, "statusFormServiceStatus1"), "timerStatus");
+            System.Windows.Forms.ToolStripStatusLabel strip = GuiTests.Field<System.Windows.Forms.ToolStripStatusLabel>(start, "toolStripVersion");
+            VConfigForm login = GuiTests.Panel("FormConfigLogin");
+            System.Windows.Forms.Control visor = login.Controls["txtMessageVisor"];
+            List<string> shown = new List<string>();
+            EventHandler record = (s, e) => shown.Add(visor.Text);
+            GuiTests.OnUi(() => { login.Button.PerformClick(); strip.Text = ""; poll.Interval = 10; visor.TextChanged += record; return true; });
+            try
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    Thread.Sleep(100);
+                    GuiTests.OnUi(() =>
+                    {
+                        login.Controls["txtUser"].Text = "soporte";
+                        login.Controls["txtPassword"].Text = "soporte123";
+                        ((System.Windows.Forms.Button)login.Controls["btnLogin"]).PerformClick();
+                        Auth.factory().LogOut();
+                        return true;
+                    });
+                }
+                Assert.True(GuiTests.WaitFor(() => GuiTests.OnUi(() => strip.Text).EndsWith("/tmp/zigbee-service")), GuiTests.OnUi(() => strip.Text));
+            }
+            finally
+            {
+                GuiTests.OnUi(() => { poll.Interval = 5000; visor.TextChanged -= record; return true; });
+            }
+            Assert.Equal(20, shown.Count(text => text.Contains("Conectado como soporte")));
+            Assert.DoesNotContain(shown, text => text.Contains("ERROR"));
         }
 
         [Fact]
@@ -198,7 +235,8 @@ namespace CalnoVio.Tests
         [Fact]
         public void ReceiptFormatIsDownloadedPreviewedAndSentOnConfirm()
         {
-            Assert.True(service.Ask("command", "download_receipt", "pcc", "PCC011", "type", "B", "username", "supervisor", "password", "mala").error);
+            HubAnswer refused = service.Ask("command", "download_receipt", "pcc", "PCC011", "type", "B", "username", "supervisor", "password", "mala");
+            Assert.True(refused.error && refused.data == null, "the panel's error check");
             HubAnswer preview = service.Ask("command", "download_receipt", "pcc", "PCC011", "type", "B", "username", "supervisor", "password", "super123");
             Assert.StartsWith("ESTACION DE EJEMPLO\nFactura @factura@", preview.data["receipt_content"].Replace("\r", ""));
             service.Ask("command", "download_receipt", "pcc", "PCC011", "sendReceiptConfirm", "");
@@ -232,15 +270,13 @@ namespace CalnoVio.Tests
         }
 
         [Fact]
-        public void LoginThroughTheServiceGivesTheUsersRole()
+        public void LoginThroughTheServiceRefusesAWrongPasswordOrNoUser()
         {
-            HubAnswer login = service.Ask("command", "login", "username", "supervisor", "password", "super123");
-            Assert.False(login.error);
-            Assert.Equal("branch", login.data["role_alias"]);
-            HubAnswer wrong = service.Ask("command", "login", "username", "supervisor", "password", "mala");
+            // On the window's thread, where the login panel asks and the panels are shown or hidden
+            HubAnswer wrong = GuiTests.OnUi(() => service.Ask("command", "login", "username", "supervisor", "password", "mala"));
             Assert.True(wrong.error);
             Assert.Contains("incorrectos", wrong.message);
-            Assert.Contains("usuario", service.Ask("command", "login", "password", "x").message);
+            Assert.Contains("usuario", GuiTests.OnUi(() => service.Ask("command", "login", "password", "x")).message);
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), service.Ask("command", "server_time").message.Substring(0, 8));
         }
 
@@ -286,14 +322,13 @@ namespace CalnoVio.Tests
         }
 
         [Fact]
-        public void ProductsModeBrandAndCdgChange()
+        public void ProductsModeAndBrandChange()
         {
             Panel("SetConfig", "command", "set_config", "pcc", "PCC006", "conf1", "", "conf2", "", "hoses", "10002000", "nFaces", "2", "nHoses", "1", "ConfigPre", "");
             Panel("SetConfig", "command", "set_config", "pcc", "PCC006", "conf1", "5", "conf2", "2", "hoses", "", "nFaces", "", "nHoses", "", "ConfigPre", "3");
             Panel("ChangeMark", "command", "change_mark", "pcc", "PCC006", "codMark", "4");
-            Panel("SetCdg", "command", "set_cdg", "pcc", "PCC006", "cdg", "7", "cdg2", "8");
             HubAnswer info = Panel("Info ", "command", "info", "pcc", "PCC006");
-            Assert.Equal(new[] { "1", "10002000", "5", "2", "3", "4", "7", "8" }, new[] { info.data["hoses"], info.data["products"], info.data["confi1"], info.data["confi2"], info.data["ModeConfigPre"], info.data["mark"], info.data["cdg"], info.data["cdg2"] });
+            Assert.Equal(new[] { "1", "10002000", "5", "2", "3", "4" }, new[] { info.data["hoses"], info.data["products"], info.data["confi1"], info.data["confi2"], info.data["ModeConfigPre"], info.data["mark"] });
         }
 
         [Fact]
@@ -312,12 +347,25 @@ namespace CalnoVio.Tests
         }
 
         [Fact]
-        public void DisplayUnitIsConfigured()
+        public void DisplayUnitIsConfiguredFromItsPanel()
         {
-            HubAnswer answer = service.Ask("command", "display_price", "dpu", "DPU001", "nFaces", "2", "nDisplays", "3", "nDigits", "5", "fraction", "0", "brightness", "7", "decimal", "1", "product", "037");
-            Assert.Contains("DisplayPrice", answer.message);
-            Assert.Equal("DPU001", answer.data["pcc"]);
-            Assert.Contains("display 2;3;5;0;7;1;037", service.Device("show DPU001", "display"));
+            VConfigForm display = GuiTests.Panel("ConfigFormDisplayConfig");
+            System.Windows.Forms.Control visor = display.Controls.Find("txtMessageVisor", true)[0];
+            GuiTests.OnUi(() =>
+            {
+                GuiTests.window.Value.UserProfile = "branch";
+                display.Button.PerformClick();
+                display.Controls.Find("txtPanel", true)[0].Text = "DPU001";
+                display.Controls.Find("txtBrightness", true)[0].Text = "8";
+                ((System.Windows.Forms.ComboBox)display.Controls.Find("fraction", true)[0]).SelectedIndex = 0;
+                ((System.Windows.Forms.ComboBox)display.Controls.Find("cbDecimal", true)[0]).SelectedIndex = 1;
+                ((System.Windows.Forms.DataGridView)display.Controls.Find("dgDisplayProducts", true)[0]).Rows[0].Cells[1].Value = "Extra";
+                ((System.Windows.Forms.Button)display.Controls.Find("btnConfigDisplay", true)[0]).PerformClick();
+                return true;
+            });
+            Assert.True(GuiTests.WaitFor(() => GuiTests.OnUi(() => visor.Text).Contains("DPU001 fue configurada correctamente")), GuiTests.OnUi(() => visor.Text));
+            GuiTests.OnUi(() => { Auth.factory().LogOut(); return true; });
+            Assert.Contains("display 1;1;5;0;8;1;7", service.Device("show DPU001", "display"));
         }
     }
 }

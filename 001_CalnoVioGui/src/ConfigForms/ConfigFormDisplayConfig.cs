@@ -31,8 +31,9 @@ namespace CalnoVio.Gui.ConfigForms
             // Subscribes once per form instance; every reply on this client goes through
             // client_ResponseRecived.
             client.ResponseRecived += new WebClient.ResponseRecivedEventHandler(client_ResponseRecived);
-            // One product row per screen.
+            // One product row per screen, from the start.
             nDisplay.ValueChanged += (s, e) => dgDisplayProducts.RowCount = (int)nDisplay.Value;
+            dgDisplayProducts.RowCount = (int)nDisplay.Value;
         }
 
         /// <summary>

@@ -44,6 +44,8 @@ namespace CalnoVio.Gui.ConfigForms
             client.ResponseRecived += new WebClient.ResponseRecivedEventHandler(client_ResponseRecivedFormPccProducts);
 
             FrmStart.PccChangedEvent += new FrmStart.PccChangedEventHandler(changePcc_PccChangedEvent);
+            // The grid starts with the rows of the counts shown.
+            nudNFacesHoses_ValueChanged_Click(this, EventArgs.Empty);
         }
         private void client_ResponseRecivedFormPccProducts(object sender, HubAnswer response)
         {
@@ -382,8 +384,8 @@ namespace CalnoVio.Gui.ConfigForms
                 for (int j = 0; j < NHoses; j++)
                 {
                     // Cells[2] is the "Productos" column, the third column added in
-                    // InitializeComponent.
-                    if (dGProdxHosexFace.Rows[ind].Cells[2].Value != null)
+                    // InitializeComponent; loadProducts leaves a hose without product as "".
+                    if (Convert.ToString(dGProdxHosexFace.Rows[ind].Cells[2].Value) != "")
                     {
                         Pxm1 = Pxm1 + (GetProductCode(dGProdxHosexFace.Rows[ind].Cells[2].Value.ToString()));
                         ind++;

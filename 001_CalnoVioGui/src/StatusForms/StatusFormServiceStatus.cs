@@ -48,15 +48,15 @@ namespace CalnoVio.Gui.StatusForms
             ThreadPool.QueueUserWorkItem(delegate
             {
                 bool online = this.online;
+                HubAnswer answer = null;
                 WebClient client = WebClient.factory();
-                // The panels share the client: the status is asked only while none of them is.
+                // Asked apart from the panels' request, and only while none of them waits
                 if (!client.Busy && Monitor.TryEnter(client))
                 {
                     try
                     {
-                        client.Clear();
-                        client.Add("command", "status");
-                        online = !client.RetreiveJson().error;
+                        answer = client.RetreiveStatus();
+                        online = !answer.error;
                     }
                     catch (Exception)
                     {
@@ -69,6 +69,7 @@ namespace CalnoVio.Gui.StatusForms
                 }
                 HelperControls.UIThread(this, () =>
                 {
+                    if (answer != null) client.RaiseStatus(answer);
                     this.online = online;
                     this.lblStatus.Text = status + Environment.NewLine + (online ? "web: en línea" : "web: sin respuesta");
                     this.pictureStatus.Image = status == "running" || online ? Properties.Resources.ok_icon : Properties.Resources.fail_icon;
