@@ -272,11 +272,10 @@ namespace CalnoVio.Tests
         [Fact]
         public void LoginThroughTheServiceRefusesAWrongPasswordOrNoUser()
         {
-            // On the window's thread, where the login panel asks and the panels are shown or hidden
-            HubAnswer wrong = GuiTests.OnUi(() => service.Ask("command", "login", "username", "supervisor", "password", "mala"));
+            HubAnswer wrong = service.Ask("command", "login", "username", "supervisor", "password", "mala");
             Assert.True(wrong.error);
             Assert.Contains("incorrectos", wrong.message);
-            Assert.Contains("usuario", GuiTests.OnUi(() => service.Ask("command", "login", "password", "x")).message);
+            Assert.Contains("usuario", service.Ask("command", "login", "password", "x").message);
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), service.Ask("command", "server_time").message.Substring(0, 8));
         }
 
