@@ -48,8 +48,7 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Empieza una peticion de un panel: desde aqui hasta que RetreiveJson termina, el estado
-        /// del servicio no se avisa (ver RaiseStatus).
+        /// Empieza una peticion de un panel.
         /// </summary>
         public void Clear()
         {
@@ -57,7 +56,6 @@ namespace CalnoVio.Gui
             {
                 parameters.Clear();
                 Command = null;
-                Busy = true;
             }
         }
 
@@ -76,8 +74,9 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Envia la peticion armada, avisa la respuesta a los paneles y la devuelve. Lanza una
-        /// excepcion cuando el servicio no contesta o no contesta un JSON.
+        /// Envia la peticion armada, avisa la respuesta a los paneles y la devuelve; mientras tanto
+        /// el estado del servicio no se avisa (ver RaiseStatus). Lanza una excepcion cuando el
+        /// servicio no contesta o no contesta un JSON.
         /// </summary>
         public HubAnswer RetreiveJson()
         {
@@ -105,7 +104,7 @@ namespace CalnoVio.Gui
 
         /// <summary>
         /// Avisa el estado del servicio (la barra de estado lo muestra) con Command "status", solo
-        /// si ningun panel arma o espera una peticion; un Clear o Add espera a que termine. Se
+        /// si ningun panel espera una respuesta; un Clear o Add espera a que termine. Se
         /// llama en el hilo de la ventana, donde los manejadores no esperan a ese mismo hilo.
         /// </summary>
         public void RaiseStatus(HubAnswer answer)
@@ -170,7 +169,7 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Mientras un panel arma una peticion o espera su respuesta
+        /// Mientras un panel espera la respuesta de su peticion
         /// </summary>
         public bool Busy { get; private set; }
     }

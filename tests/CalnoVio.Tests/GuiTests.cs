@@ -33,7 +33,7 @@ namespace CalnoVio.Tests
                 try
                 {
                     form = new FrmStart();
-                    form.Shown += (s, e) => { CreateHandles(form); shown.Set(); };
+                    form.Shown += (s, e) => shown.Set();
                     Application.Run(form);
                 }
                 catch (Exception e)
@@ -52,14 +52,6 @@ namespace CalnoVio.Tests
             if (form == null) throw new InvalidOperationException("The main window did not start", failure);
             return form;
         });
-
-        // Every control gets its window on the UI thread, hidden panels too, so that an answer
-        // handed to a panel on a test's thread is shown through the UI thread, as in the program.
-        static void CreateHandles(Control control)
-        {
-            IntPtr handle = control.Handle;
-            foreach (Control child in control.Controls) CreateHandles(child);
-        }
 
         internal static T OnUi<T>(Func<T> code)
         {

@@ -142,7 +142,7 @@ namespace CalnoVio.Tests
             System.Windows.Forms.Control visor = login.Controls["txtMessageVisor"];
             List<string> shown = new List<string>();
             EventHandler record = (s, e) => shown.Add(visor.Text);
-            GuiTests.OnUi(() => { login.Button.PerformClick(); strip.Text = ""; poll.Interval = 10; visor.TextChanged += record; return true; });
+            GuiTests.OnUi(() => { login.Button.PerformClick(); poll.Interval = 10; visor.TextChanged += record; return true; });
             try
             {
                 for (int i = 0; i < 20; i++)
@@ -157,6 +157,10 @@ namespace CalnoVio.Tests
                         return true;
                     });
                 }
+                // A panel input refused before anything is sent leaves the status box asking
+                VConfigForm modes = GuiTests.Panel("ConfigFormPccMode");
+                GuiTests.OnUi(() => { modes.Button.PerformClick(); ((System.Windows.Forms.Button)modes.Controls.Find("btnCdg", true)[0]).PerformClick(); strip.Text = ""; return true; });
+                Assert.Contains("Debe ingresar al menos un codigo de CDG", GuiTests.OnUi(() => modes.Controls.Find("txtMessageVisor", true)[0].Text));
                 Assert.True(GuiTests.WaitFor(() => GuiTests.OnUi(() => strip.Text).EndsWith("/tmp/zigbee-service")), GuiTests.OnUi(() => strip.Text));
             }
             finally
@@ -235,12 +239,41 @@ namespace CalnoVio.Tests
         [Fact]
         public void ReceiptFormatIsDownloadedPreviewedAndSentOnConfirm()
         {
-            HubAnswer refused = service.Ask("command", "download_receipt", "pcc", "PCC011", "type", "B", "username", "supervisor", "password", "mala");
-            Assert.True(refused.error && refused.data == null, "the panel's error check");
-            HubAnswer preview = service.Ask("command", "download_receipt", "pcc", "PCC011", "type", "B", "username", "supervisor", "password", "super123");
-            Assert.StartsWith("ESTACION DE EJEMPLO\nFactura @factura@", preview.data["receipt_content"].Replace("\r", ""));
-            service.Ask("command", "download_receipt", "pcc", "PCC011", "sendReceiptConfirm", "");
-            ReceiptStatus("download_receipt", "PCC011");
+            FrmStart start = GuiTests.window.Value;
+            VConfigForm formats = GuiTests.Panel("ConfigFormPccReceiptFormat");
+            System.Windows.Forms.Control visor = formats.Controls.Find("txtMessageVisor", true)[0];
+            System.Windows.Forms.Control preview = formats.Controls.Find("gbVisorFormat", true)[0];
+            Func<string, string, bool> download = (password, shown) =>
+            {
+                GuiTests.OnUi(() =>
+                {
+                    start.UserProfile = "soporte";
+                    start.User = "supervisor";
+                    start.Password = password;
+                    formats.Button.PerformClick();
+                    formats.Controls.Find("txtPanel", true)[0].Text = "PCC011";
+                    System.Windows.Forms.TabControl tabs = (System.Windows.Forms.TabControl)formats.Controls.Find("tabControlReceipt", true)[0];
+                    tabs.SelectedTab = tabs.TabPages["tabDownloadReceipt"];
+                    ((System.Windows.Forms.RadioButton)formats.Controls.Find("rdbBill", true)[0]).Checked = true;
+                    ((System.Windows.Forms.Button)formats.Controls.Find("btnSendRemoteReceipt", true)[0]).PerformClick();
+                    return true;
+                });
+                return GuiTests.WaitFor(() => GuiTests.OnUi(() => visor.Text).Contains(shown));
+            };
+            try
+            {
+                Assert.True(download("mala", "Error al enviar impresión"), GuiTests.OnUi(() => visor.Text));
+                Assert.False(GuiTests.OnUi(() => preview.Visible));
+                Assert.True(download("super123", "Confirme si se enviará al PCC011"), GuiTests.OnUi(() => visor.Text));
+                Assert.True(GuiTests.WaitFor(() => GuiTests.OnUi(() => preview.Visible)));
+                Assert.StartsWith("ESTACION DE EJEMPLO\nFactura @factura@", GuiTests.OnUi(() => formats.Controls.Find("txtViewFormat", true)[0].Text).Replace("\r", ""));
+                GuiTests.OnUi(() => { ((System.Windows.Forms.Button)formats.Controls.Find("btnSendReceitp", true)[0]).PerformClick(); return true; });
+                Assert.True(GuiTests.WaitFor(() => GuiTests.OnUi(() => visor.Text).Contains("Envío de formato Terminado")), GuiTests.OnUi(() => visor.Text));
+            }
+            finally
+            {
+                GuiTests.OnUi(() => { Auth.factory().LogOut(); return true; });
+            }
             Assert.Equal("Total @valor@", File.ReadAllLines(Path.Combine(service.Mail, "factura-PCC011.txt"))[2]);
         }
 
