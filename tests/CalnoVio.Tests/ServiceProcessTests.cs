@@ -243,21 +243,20 @@ namespace CalnoVio.Tests
             VConfigForm formats = GuiTests.Panel("ConfigFormPccReceiptFormat");
             System.Windows.Forms.Control visor = formats.Controls.Find("txtMessageVisor", true)[0];
             System.Windows.Forms.Control preview = formats.Controls.Find("gbVisorFormat", true)[0];
+            GuiTests.OnUi(() =>
+            {
+                start.UserProfile = "soporte";
+                start.User = "supervisor";
+                formats.Button.PerformClick();
+                formats.Controls.Find("txtPanel", true)[0].Text = "PCC011";
+                System.Windows.Forms.TabControl tabs = (System.Windows.Forms.TabControl)formats.Controls.Find("tabControlReceipt", true)[0];
+                tabs.SelectedTab = tabs.TabPages["tabDownloadReceipt"];
+                ((System.Windows.Forms.RadioButton)formats.Controls.Find("rdbBill", true)[0]).Checked = true;
+                return true;
+            });
             Func<string, string, bool> download = (password, shown) =>
             {
-                GuiTests.OnUi(() =>
-                {
-                    start.UserProfile = "soporte";
-                    start.User = "supervisor";
-                    start.Password = password;
-                    formats.Button.PerformClick();
-                    formats.Controls.Find("txtPanel", true)[0].Text = "PCC011";
-                    System.Windows.Forms.TabControl tabs = (System.Windows.Forms.TabControl)formats.Controls.Find("tabControlReceipt", true)[0];
-                    tabs.SelectedTab = tabs.TabPages["tabDownloadReceipt"];
-                    ((System.Windows.Forms.RadioButton)formats.Controls.Find("rdbBill", true)[0]).Checked = true;
-                    ((System.Windows.Forms.Button)formats.Controls.Find("btnSendRemoteReceipt", true)[0]).PerformClick();
-                    return true;
-                });
+                GuiTests.OnUi(() => { start.Password = password; ((System.Windows.Forms.Button)formats.Controls.Find("btnSendRemoteReceipt", true)[0]).PerformClick(); return true; });
                 return GuiTests.WaitFor(() => GuiTests.OnUi(() => visor.Text).Contains(shown));
             };
             try
