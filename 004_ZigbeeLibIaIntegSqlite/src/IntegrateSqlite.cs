@@ -199,7 +199,7 @@ namespace ZigbeeLib.IaIntegSqlite
                     logger.Info("Ignorando la venta con recibo {0} de {1} procesada en {2} por problemas al Guardar", data[3], pcc, Name);
                     return true;
                 }
-                Response = ";NACK;" + data[3] + ";01";  // transaccion no guardada error 01
+                Response = pcc + ";NACK;" + data[3] + ";01";  // transaccion no guardada error 01
                 logger.Warn("Error al ingresar la venta de {0}. Placa {1}, Volumen {2}, Valor {3}, Producto {4}, ppu: {5} en {6}. error: {7}"
                   ,pcc, data[11], data[8], data[9], data[6], data[7], Name, dupex.ErrorCode.ToString());
                 return false;
@@ -253,14 +253,14 @@ namespace ZigbeeLib.IaIntegSqlite
                 if ((SQLiteErrorCode)dupex.ErrorCode == SQLiteErrorCode.Constraint)
                 {
                     logger.Warn("Cierre de manguera repetido para el {0} en la cara {1} manguera {2}", pcc, data[4], data[5]);
-                    Response = pcc + ";CI;NACK;" + data[10] + ";02";
+                    Response = pcc + ";CI;NACK;" + data[11] + ";02";
                     return true;
                 }
                 logger.Error("Ocurrio un error en SQLite al guardar un cierre de manguera: ", dupex.Message);
                 return false;
             }
 
-            Response = pcc + ";CI;ACK0;" + data[10];
+            Response = pcc + ";CI;ACK0;" + data[11];
             return true;
 
         }
@@ -347,7 +347,7 @@ namespace ZigbeeLib.IaIntegSqlite
                     // gives a 16-character value that is kept.
                     proveedor_empresa = string.Format("I: No. INT: {0}", reader[6]);
                     if (proveedor_empresa.Length <= 12) proveedor_empresa = string.Empty;
-                    Response = string.Format(@";VA;00{1};{2} {3};{4};{6};1;990000;000000;0;;"
+                    Response = pcc + string.Format(@";VA;00{1};{2} {3};{4};{6};1;990000;000000;0;;"
                                              , reader[0], reader[1], reader[2], reader[3], reader[4], reader[5], proveedor_empresa);
                     logger.Trace(Response);
                     logger.Info("Se encontro a {0} {1} con placa {2} y chip {3}  en {4}", reader[2], reader[3], reader[1], reader[0], Name);
@@ -433,7 +433,7 @@ namespace ZigbeeLib.IaIntegSqlite
         {
             LastQuery = @"
                 CREATE TABLE ia_gasclosehoses(
-	                id int IDENTITY(1,1) NOT NULL,
+	                id INTEGER PRIMARY KEY,
 	                pcc varchar(6) NULL,
 	                date_ini varchar(14) NULL,
 	                date_end varchar(14) NULL,
@@ -491,7 +491,7 @@ namespace ZigbeeLib.IaIntegSqlite
         {
             LastQuery = @"
                 CREATE TABLE ia_gascloses(
-	                id int IDENTITY(1,1) NOT NULL,
+	                id INTEGER PRIMARY KEY,
 	                pcc varchar(6) NULL,
 	                date_start varchar(14) NULL,
 	                date_end varchar(14) NULL,
@@ -641,9 +641,9 @@ namespace ZigbeeLib.IaIntegSqlite
 
         internal IEnumerable<string> GetOfflineSales()
         {
-            // Returns at most 500 rows per call, matched on the text '0' in sent_to_server. The
-            // insert handlers never set that column.
-            LastQuery = @"SELECT csv_data FROM ia_gassales WHERE sent_to_server = '0' LIMIT 500";
+            // Returns at most 500 rows per call that were never sent: the insert handlers leave
+            // sent_to_server NULL.
+            LastQuery = @"SELECT csv_data FROM ia_gassales WHERE sent_to_server IS NULL LIMIT 500";
             List<string> sales = new List<string>();
             IDbCommand command = _connection.CreateCommand();
             command.CommandText = LastQuery;
@@ -685,7 +685,7 @@ namespace ZigbeeLib.IaIntegSqlite
 
         /// <summary>
         /// Opens the connection if needed and replaces _command on every call. An SQLiteException
-        /// is caught here and returned as 0 rows, so callers see failure only as a zero count.
+        /// goes on to the caller, which tells a repeated row (constraint) from other failures.
         /// </summary>
         private int Execute(String sql, params SQLiteParameter[] parameters)
         {
@@ -702,6 +702,7 @@ namespace ZigbeeLib.IaIntegSqlite
             }
             catch (SQLiteException)
             {
+                throw;
             }
             return result;
         }

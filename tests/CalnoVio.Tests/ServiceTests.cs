@@ -70,7 +70,7 @@ namespace CalnoVio.Tests
         }
 
         [Fact]
-        public void SqliteStoresSalesOnceAndValidatesChips()
+        public void SqliteStoresSalesOnceAndClosesAndValidatesChips()
         {
             string file = Path.GetTempFileName();
             File.Delete(file);
@@ -78,7 +78,9 @@ namespace CalnoVio.Tests
             Assert.True(sqlite.ProcessPackage("PCC001", Sale, "VE"));
             Assert.Contains("ACK0", sqlite.Response);
             Assert.True(sqlite.ProcessPackage("PCC001", Sale, "VE"));
-            Assert.Equal("PCC001;ACK0;1230", sqlite.Response);
+            Assert.Equal("PCC001;NACK;1230;02", sqlite.Response);
+            Assert.True(sqlite.ProcessPackage("PCC001", Hose(1, 2), "CI"));
+            Assert.Equal("PCC001;CI;ACK0;12", sqlite.Response);
 
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + file))
             {
@@ -88,7 +90,7 @@ namespace CalnoVio.Tests
                 insert.ExecuteNonQuery();
             }
             Assert.True(sqlite.ProcessPackage("PCC001", ";VA;25005F3669;1;1;", "VA"));
-            Assert.StartsWith(";VA;00ABC123;Ana Perez;123;I: No. INT: V1;1;", sqlite.Response);
+            Assert.StartsWith("PCC001;VA;00ABC123;Ana Perez;123;I: No. INT: V1;1;", sqlite.Response);
             Assert.True(sqlite.ProcessPackage("PCC001", ";VA;FFFF;1;1;", "VA"));
             Assert.Contains("E:No SUIC", sqlite.Response);
 
