@@ -273,6 +273,8 @@ namespace ZigbeeLib.BelneRo
 
             string recibo = datosVenta[3];
             Response = ";NACK;" + recibo + ";03";
+            // A frame dated "20000000000000" is a placeholder that ProcessSale acknowledges unsent.
+            if (datosVenta[2] == "20000000000000") return true;
 
             if (datosVenta[2].Length < 14)
             {
@@ -369,7 +371,7 @@ namespace ZigbeeLib.BelneRo
             // Validation is skipped when validation is disabled in config, when field 16 is "1",
             // or once the hose has failed 5 times. With 5 tries, the sixth transmission of the
             // same hose is accepted without checks.
-            if (_validate && _hose_tries[pcc][key] < 5 && datosCierre[16] != "1")
+            if (_validate && _hose_tries[pcc][key] < 5 && (datosCierre.Length < 17 || datosCierre[16] != "1"))
             {
                 _hose_tries[pcc][key]++;
                 // This NACK carrying field 11 is preset so that every early "return true" below
@@ -448,10 +450,10 @@ namespace ZigbeeLib.BelneRo
 
                 if (volumen < 0)
                 {
-                    if (double.Parse(datosCierre[7]) < 100000000)
-                        volumen += 1000000000;
+                    if (double.Parse(datosCierre[7]) > 100000000)
+                        volumen += 1000000000 / 1000;
                     else
-                        volumen += 100000000;
+                        volumen += 100000000 / 1000;
                 }
                 if (volumen < 0)
                 {
@@ -721,6 +723,9 @@ namespace ZigbeeLib.BelneRo
                 Response = "";
                 return false;
             }
+
+            // A VM frame without chip, id or plate asks nothing and gets no answer.
+            if (datosRecibidos.Length == 0) return false;
 
             var respuesta = datosRecibidos.Split(';');
 

@@ -22,6 +22,7 @@ namespace CalnoVio.Tests
         readonly FileStream panel;
         readonly StreamReader fromController;
         readonly IaController controller;
+        readonly IntegrateElsavan integration = new IntegrateElsavan();
 
         public ElsavanTests()
         {
@@ -33,7 +34,6 @@ namespace CalnoVio.Tests
             IniConfigSource config = new IniConfigSource();
             config.AddConfig("Elsavan").Set("Url", "http://127.0.0.1:50512/ElsavanWebServices.asmx");
             config.AddConfig("Main");
-            IntegrateElsavan integration = new IntegrateElsavan();
             integration.Settings(config);
             integration.Startup();
             controller = new IaController(new ZigbeeSerialPort(link + "-a", 9600), null, new List<IIntegration> { integration });
@@ -67,11 +67,13 @@ namespace CalnoVio.Tests
             Assert.Equal(";ACK0;55", Ask(sale));
             Assert.Equal(";NACK;55;02", Ask(sale));
             Assert.Equal(";NACK;56;03", Ask(";VE;20261213100001;56;1;1;1;9500;4000;99000;0;0;;;;;0;9;0;0;0;"));
+            Assert.Equal(";ACK0;1", Ask(";VE;20000000000000;57;1;1;1;0;0;0;0;0;;;;;0;9;0;0;0;"));
         }
 
         [Fact]
         public void HoseClosesAreSentWithTheirFinalCloseAndAMissingHoseAbortsIt()
         {
+            Assert.Equal(";CI;NACK;3;03", Ask(";CI;20261213060000;20261213140000;1;3;1;1000000;1005000;2000000;2045000;3;0;9000;0;"));
             Assert.Equal(";CI;ACK0;1", Ask(";CI;20261213060000;20261213140000;1;1;1;1000000;1005000;2000000;2045000;1;0;9000;0;0;0;"));
             Assert.Equal(";CI;ACK0;2", Ask(";CI;20261213060000;20261213140000;1;2;2;3000000;3002000;5000000;5018000;2;0;9000;0;0;0;"));
             Assert.Equal(";CI;ACK0;", Ask(";CF;20261213060000;20261213140000;1;77;2;"));
@@ -87,6 +89,7 @@ namespace CalnoVio.Tests
             Assert.StartsWith(";VM;2500AA0001;XYZ789;Transportes Rio;", Ask(";VM;2500AA0001;;0;0;0;;0;1;"));
             Assert.StartsWith(";VM;2500AA0001;XYZ789;Transportes Rio;", Ask(";VM;;;0;0;0;XYZ789;0;1;"));
             Assert.StartsWith(";VM;2500AA0001;XYZ789;Transportes Rio;", Ask(";VM;;CTA002;0;0;0;;0;1;"));
+            Assert.False(integration.ProcessPackage("PCC001", ";VM;;;0;0;0;;0;1;", "VM"));
             Assert.Equal(";VI;77;E000000001;Carlos Gomez;1;", Ask(";VI;E000000001;"));
             Assert.Equal(";VI;0;;;0;", Ask(";VI;E000000009;"));
             Assert.Equal(";VC;ACK0;", Ask(";VC;25005F3669;1;ABC123;"));
