@@ -462,8 +462,9 @@ namespace ZigbeeLib.IaIntegSqlite
                 }
             }
 
-            // A hose closing is unique per pcc and start/end timestamps.
-            LastQuery = "CREATE UNIQUE INDEX  uidx_gasclosehoses ON ia_gasclosehoses (pcc, date_ini, date_end)";
+            // A hose closing is unique per pcc, start/end timestamps and frame: the hoses of one
+            // close share the timestamps.
+            LastQuery = "CREATE UNIQUE INDEX  uidx_gasclosehoses ON ia_gasclosehoses (pcc, date_ini, date_end, csv_data)";
 
             try
             {

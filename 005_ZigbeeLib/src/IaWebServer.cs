@@ -137,67 +137,78 @@ namespace ZigbeeLib
             while (true)
             {
                 Socket mySocket = myListener.AcceptSocket();
-                if (mySocket.Connected)
+                try
                 {
-                    Byte[] bReceive = new Byte[4096];
-                    int i = mySocket.Receive(bReceive, bReceive.Length, SocketFlags.None);
-                    string sBuffer = Encoding.ASCII.GetString(bReceive).Trim();
-
-                    if (sBuffer.Substring(0, 3) != "GET" && sBuffer.Substring(0, 4) != "POST")
+                    if (mySocket.Connected)
                     {
-                        mySocket.Close();
-                        continue;
-                    }
+                        Byte[] bReceive = new Byte[4096];
+                        int i = mySocket.Receive(bReceive, bReceive.Length, SocketFlags.None);
+                        string sBuffer = Encoding.ASCII.GetString(bReceive).Trim();
 
-                    int iStartPos = sBuffer.IndexOf("HTTP", 1);
-
-                    // Retrieve the Http version
-                    if (iStartPos < 1)
-                    {
-                        logger.Warn("No se encontro version de HTTP en la peticion. Se ignora la peticion");
-                        mySocket.Close();
-                        continue;
-                    }
-
-                    string sHttpVersion = sBuffer.Substring(iStartPos, 8);
-                    string sRequest = sBuffer.Substring(0, iStartPos - 1).Trim();
-
-                    string sData = "Peticion recibida el " + DateTime.Now;
-
-
-                    var commands = ParseRequestUri(sRequest);
-
-                    if (commands.ContainsKey("command"))
-                    {
-                        //No hay necesidad de trazar la peticion de Status, es muy seguido (pondria basura en la bitacora).
-                        if (commands["command"] != "status")
+                        if (sBuffer.Substring(0, 3) != "GET" && sBuffer.Substring(0, 4) != "POST")
                         {
-                            logger.Trace("Se recibio el comando web {0} desde {1}", commands["command"], mySocket.RemoteEndPoint);
+                            mySocket.Close();
+                            continue;
                         }
-                        OnCommandRequestReceived(commands);
-                    }
 
-                    string MimeHeader = "text/html";
+                        int iStartPos = sBuffer.IndexOf("HTTP", 1);
 
-                    // Espera hasta 5 segundos por la respuesta del concentrador
-                    for (int respSleepCounter = 0; respSleepCounter < 10; respSleepCounter++)
-                    {
-                        System.Threading.Thread.Sleep(50);
-                        if (Answer.message != null)
+                        // Retrieve the Http version
+                        if (iStartPos < 1)
                         {
-                            sData = "callbackFunc(" + Newtonsoft.Json.JsonConvert.SerializeObject(Answer) + ")";
-                            MimeHeader = "application/json";
+                            logger.Warn("No se encontro version de HTTP en la peticion. Se ignora la peticion");
+                            mySocket.Close();
+                            continue;
+                        }
+
+                        string sHttpVersion = sBuffer.Substring(iStartPos, 8);
+                        string sRequest = sBuffer.Substring(0, iStartPos - 1).Trim();
+
+                        string sData = "Peticion recibida el " + DateTime.Now;
+
+
+                        var commands = ParseRequestUri(sRequest);
+
+                        if (commands.ContainsKey("command"))
+                        {
+                            //No hay necesidad de trazar la peticion de Status, es muy seguido (pondria basura en la bitacora).
+                            if (commands["command"] != "status")
+                            {
+                                logger.Trace("Se recibio el comando web {0} desde {1}", commands["command"], mySocket.RemoteEndPoint);
+                            }
+                            // Una respuesta tardia de una peticion anterior no es la de esta
                             ClientAnswer(null, false);
-                            break;
+                            OnCommandRequestReceived(commands);
                         }
-                        else
-                            System.Threading.Thread.Sleep(450);
-                    }
 
-                    SendHeader(sHttpVersion, MimeHeader, sData.Length, " 200 OK", ref mySocket);
-                    SendToBrowser(sData, ref mySocket);
-                    mySocket.Close();
+                        string MimeHeader = "text/html";
+
+                        // Espera hasta 5 segundos por la respuesta del concentrador
+                        for (int respSleepCounter = 0; respSleepCounter < 10; respSleepCounter++)
+                        {
+                            System.Threading.Thread.Sleep(50);
+                            if (Answer.message != null)
+                            {
+                                sData = "callbackFunc(" + Newtonsoft.Json.JsonConvert.SerializeObject(Answer) + ")";
+                                MimeHeader = "application/json";
+                                ClientAnswer(null, false);
+                                break;
+                            }
+                            else
+                                System.Threading.Thread.Sleep(450);
+                        }
+
+                        SendHeader(sHttpVersion, MimeHeader, sData.Length, " 200 OK", ref mySocket);
+                        SendToBrowser(sData, ref mySocket);
+                        mySocket.Close();
                     
+                    }
+                }
+                catch (Exception e)
+                {
+                    // Un cliente que corta la conexion no detiene el servidor web
+                    logger.Error("Ocurrio un error atendiendo una peticion web: {0}", e.Message);
+                    mySocket.Close();
                 }
             }
         }
@@ -264,6 +275,7 @@ namespace ZigbeeLib
         /// <param name="is_error"></param>
         internal void ClientAnswer(string message, bool is_error = false)
         {
+            Answer.data = new Dictionary<string, string>();
             Answer.message = message;
             Answer.error = is_error;
             Answer.timestamp = DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -277,10 +289,10 @@ namespace ZigbeeLib
         /// <param name="data"></param>
         internal void ClientAnswer(string message, bool is_error, Dictionary<string, string> data)
         {
-            this.Answer.message = message;
+            this.Answer.data = data;
             this.Answer.error = is_error;
             this.Answer.timestamp = DateTime.Now.ToString("yyyyMMddHHmmss");
-            this.Answer.data = data;
+            this.Answer.message = message;
         }
         #endregion
 

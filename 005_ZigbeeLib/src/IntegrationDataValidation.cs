@@ -122,12 +122,12 @@ namespace ZigbeeLib
                 return true;
             }
 
-            if (HoseTries[pcc][hose_key] >= 5 || data[16] == "1")
+            if (HoseTries[pcc][hose_key] >= 5 || (data.Length > 16 && data[16] == "1"))
             {
                 ContainsErrors = true;
             }
 
-            if (_is_active && HoseTries[pcc][hose_key] < 5 && data[16] != "1")//Primera recepcion, validar    
+            if (_is_active && HoseTries[pcc][hose_key] < 5 && (data.Length < 17 || data[16] != "1"))//Primera recepcion, validar    
             {
 
                 HoseTries[pcc][hose_key]++;
@@ -208,10 +208,10 @@ namespace ZigbeeLib
 
                 if (gal < 0)
                 {
-                    if (Double.Parse(data[7]) < 100000000)
-                        gal = gal + 1000000000;
+                    if (Double.Parse(data[7]) > 100000000)
+                        gal = gal + 1000000000 / 1000;
                     else
-                        gal = gal + 100000000;
+                        gal = gal + 100000000 / 1000;
                 }
 
                 if (gal < 0)
@@ -260,6 +260,7 @@ namespace ZigbeeLib
         public bool ValidateCloseEnd(string pcc, string frame)
         {
             var data2 = (pcc + frame).Split(';');
+            Ignore = false;
 
             if (data2[2] == "20000000000000" || data2[3] == "20000000000000")
             {
@@ -289,17 +290,17 @@ namespace ZigbeeLib
                     logger.Error("Fecha erronea ({0} - {1}) descubierta en {2} para el cierre final. Se reinicia el envio", data2[2], data2[3], _name);
                     final_key_error = true;
                 }
-                if (Int32.Parse(data2[4]) > 255)
+                if (data2.Length >= 7 && Int32.Parse(data2[4]) > 255)
                 {
                     logger.Error("Consecutivo erroreo ({0}) descubierto en {1} para el cierre final. Se reinicia el envio", data2[4], _name);
                     final_key_error = true;
                 }
-                if (Int32.Parse(data2[6]) == 0)
+                if (data2.Length >= 7 && Int32.Parse(data2[6]) == 0)
                 {
                     logger.Error("Numero erroneo de mangueras ({0}) descubierto en {1} para el cierre final. Se aborta el envio", data2[6], _name);
                     final_key_error = true;
                 }
-                if (Int32.Parse(data2[6]) != HoseKeys[pcc].Count)
+                if (data2.Length >= 7 && Int32.Parse(data2[6]) != HoseKeys[pcc].Count)
                 {
                     logger.Error("Se esperaban {0} mangueras y se recibieron {1}. Se aborta el envio", data2[6], HoseKeys[pcc].Count);
                     final_key_error = true;
@@ -354,6 +355,7 @@ namespace ZigbeeLib
             if (data2[19] == "1")//Reenvio
             {
                 logger.Warn("Paquete reenviado. No se valida en " + _name);
+                Response = ";ACK0;" + receipt;
                 return true;
             }
             //Cualquier cosa errada mandar negativo
@@ -386,7 +388,7 @@ namespace ZigbeeLib
             }
            
 
-            if (_ppu * _vol < _tot * 950 || _ppu * _vol > _tot * 1050)
+            if ((long)_ppu * _vol < (long)_tot * 950 || (long)_ppu * _vol > (long)_tot * 1050)
             {
                 //Solo se registra, la venta procede de todas formas
                 logger.Error("PPU * Vol != Total");

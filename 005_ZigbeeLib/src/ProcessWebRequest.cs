@@ -96,6 +96,7 @@ namespace ZigbeeLib
             if (parameters.ContainsKey("pcc")) pcc = parameters["pcc"];
             if (parameters.ContainsKey("dpu")) pcc = parameters["dpu"];
             this.command = parameters["command"];
+            this.IsManual = false;
 
             ZigbeeTransmit Transmitter = new ZigbeeTransmit(pcc, this.Controller.Port);
 
@@ -301,7 +302,7 @@ namespace ZigbeeLib
 
                         bool iserror = false;
 
-                        if (!(Controller.Port.PortName.Length >= 3 && Controller.Port.IsOpen && Controller.lastPackageReceivedDate != null))
+                        if (!(Controller.Port.PortName.Length >= 3 && Controller.Port.IsOpen && Controller.lastPackageReceivedDate != DateTime.MinValue))
                         {
                             iserror = true;
                         }
@@ -323,7 +324,7 @@ namespace ZigbeeLib
                         string msg = string.Empty;
 
                         if (!parameters.ContainsKey("username")) msg = "No se especificó nombre de usuario. ";
-                        if (!parameters.ContainsKey("password")) msg = "No se especificó contraseña. ";
+                        if (!parameters.ContainsKey("password")) msg += "No se especificó contraseña. ";
 
                         if (msg.Length > 0)
                         {
@@ -345,6 +346,7 @@ namespace ZigbeeLib
                         {
 
                             string part = parts[iCounter];
+                            if (part.Length < 2) continue;
                             string code = part.Substring(0, 2);
 
                             switch (code)
@@ -558,6 +560,8 @@ namespace ZigbeeLib
 
         private void ProgramReceipt(Dictionary<string, string> parameters) { 
         
+                // Sin transmision nueva el cierre del proceso no informa la anterior
+                this.zTransmit = null;
                 //Obtener tipo de formato 'recibo' 'factura'
                 string format = String.Empty;
                 

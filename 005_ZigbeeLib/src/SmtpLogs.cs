@@ -64,7 +64,10 @@ namespace ZigbeeLib
                    "Backup de Bitácoras de los Paneles: " + Pccs + DateTime.Now.ToString("- yyyy-MM-dd-HHmmss"), logs);
                 }
                 else
+                {
                     logger.Warn("No fue posible comprimir los Logs para el envio");
+                    return false;
+                }
 
                 return true;
             }
@@ -81,10 +84,13 @@ namespace ZigbeeLib
             try
             {
                 System.Net.Mail.MailMessage ioMailMessage = new System.Net.Mail.MailMessage(From, To, Subject, Message);
-                // [Main] SmtpHost in config.ini names another mail server (the stand-in here)
+                // [Main] SmtpHost in config.ini names another mail server (the stand-in here), and
+                // SmtpPassword the password of the support account
                 string host = "smtp.gmail.com";
+                string password = string.Empty;
                 Nini.Config.IConfig main = new Nini.Config.IniConfigSource(AppDomain.CurrentDomain.BaseDirectory + "config.ini").Configs["Main"];
                 if (main != null) host = main.GetString("SmtpHost", host);
+                if (main != null) password = main.GetString("SmtpPassword", password);
                 System.Net.Mail.SmtpClient ioSmtpClient = new System.Net.Mail.SmtpClient(host);
 
                 ioMailMessage.IsBodyHtml = false;
@@ -95,7 +101,7 @@ namespace ZigbeeLib
                 ioSmtpClient.UseDefaultCredentials = false;
                 ioSmtpClient.Host = host;
                 ioSmtpClient.Port = 25;
-                ioSmtpClient.Credentials = new NetworkCredential("support@mail.example", "<SMTP_PASSWORD>");
+                ioSmtpClient.Credentials = new NetworkCredential("support@mail.example", password);
 
                 ioSmtpClient.Send(ioMailMessage); //Send the mail
 
@@ -105,6 +111,7 @@ namespace ZigbeeLib
             {
                 logger.Trace(e.Message);
                 logger.Error("No fue posible enviar el correo con las bitácoras");
+                throw;
             }
         }
     }

@@ -130,6 +130,13 @@ namespace CalnoVio.Tests
             Assert.Equal("/tmp/zigbee-service", status.data["com"]);
             Assert.True(status.data.ContainsKey("version") && status.data.ContainsKey("cdg") && status.data.ContainsKey("pcc_list"));
             Assert.Contains("|INFO|NorroRix|Servicio NorroRix iniciado", File.ReadAllText(Path.Combine(ServiceProcess.Bin, "logs", "norrorix-" + DateTime.Now.ToString("yyyy-MM-dd") + ".log")));
+            // A client that resets its connection leaves the web server answering
+            using (System.Net.Sockets.TcpClient dropped = new System.Net.Sockets.TcpClient("127.0.0.1", 50505))
+            {
+                dropped.LingerState = new System.Net.Sockets.LingerOption(true, 0);
+            }
+            Thread.Sleep(500);
+            Assert.NotNull(service.Ask("command", "status"));
         }
 
         [Fact]

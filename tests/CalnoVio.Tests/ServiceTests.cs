@@ -29,6 +29,8 @@ namespace CalnoVio.Tests
             Assert.Equal(";ACK0;123456", validation.Response);
             Assert.False(validation.ValidateSale(Sale.Replace("20261213100000", "20101213100000")));
             Assert.Equal(";NACK;123456;03", validation.Response);
+            Assert.True(validation.ValidateSale(Sale.Replace(";456;0;0;0;", ";456;0;1;0;")));
+            Assert.Equal(";ACK0;123456", validation.Response);
             Assert.False(validation.ValidateSale(Sale.Replace(";2500;", ";abc;")));
             Assert.True(validation.ValidateSale(Sale.Replace("20261213100000", "20000000000000")));
             Assert.True(validation.Ignore);
@@ -41,12 +43,21 @@ namespace CalnoVio.Tests
             Assert.True(validation.ValidateCloseHose("PCC001", Hose(1, 1)));
             Assert.True(validation.ValidateCloseHose("PCC001", Hose(1, 2)));
             Assert.Equal(";CI;ACK0;12", validation.Response);
-            Assert.True(validation.ValidateCloseEnd("PCC001", ";CF;20261213180000;20261213060000;7;0;2;0;0;0;"));
+            Assert.False(validation.ValidateCloseHose("PCC001", Hose(1, 3).Substring(0, Hose(1, 3).Length - 4)));
+            Assert.Equal(";CI;NACK;13;03", validation.Response);
+            // A volume totalizer that wraps past 1,000,000,000 ml: 999,000,000 to 1,000,000 is 2,000 l
+            Assert.True(validation.ValidateCloseHose("PCC001", Hose(2, 1).Replace(";1000000;1040000;3000000;3100000;", ";999000000;1000000;3000000;8000000;")));
+            Assert.True(validation.ValidateCloseHose("PCC001", Hose(2, 2).Replace("20261213060000", "20000000000000")));
+            Assert.True(validation.Ignore);
+            Assert.True(validation.ValidateCloseEnd("PCC001", ";CF;20261213180000;20261213060000;7;0;3;0;0;0;"));
+            Assert.False(validation.Ignore);
             Assert.False(validation.ValidateCloseHose("PCC001", Hose(7, 1)));
 
             Assert.True(validation.ValidateCloseHose("PCC002", Hose(1, 1)));
             Assert.False(validation.ValidateCloseEnd("PCC002", ";CF;20261213180000;20261213060000;7;0;2;0;0;0;"));
             Assert.Equal(";CI;NACK;03", validation.Response);
+            Assert.True(validation.ValidateCloseHose("PCC002", Hose(1, 1)));
+            Assert.False(validation.ValidateCloseEnd("PCC002", ";CF;20261213180000;20261213060000;7;"));
         }
 
         [Fact]
@@ -81,6 +92,8 @@ namespace CalnoVio.Tests
             Assert.Equal("PCC001;NACK;1230;02", sqlite.Response);
             Assert.True(sqlite.ProcessPackage("PCC001", Hose(1, 2), "CI"));
             Assert.Equal("PCC001;CI;ACK0;12", sqlite.Response);
+            Assert.True(sqlite.ProcessPackage("PCC001", Hose(2, 1), "CI"));
+            Assert.Equal("PCC001;CI;ACK0;21", sqlite.Response);
 
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + file))
             {
