@@ -122,10 +122,7 @@ namespace ZigbeeLib.AlneDex
             {
                 if (config.Configs[Name].Contains("Crypto"))
                 {
-                    if (config.Configs[Name].GetBoolean("Crypto") == false)
-                    {
-                        _disable_crypto = true;
-                    }
+                    _disable_crypto = config.Configs[Name].GetBoolean("Crypto") == false;
                 }
             }
             catch (Exception ) {}
@@ -705,10 +702,10 @@ namespace ZigbeeLib.AlneDex
             LastQuery = this.DominusUrl + "/gasstation/csvapi/index/?q=" + encrypt(pcc + frame);
             logger.Trace("Validacion de usuario: " + this.LastQuery);
 
-            web.Fetch(this.LastQuery);
-
             if ( ! _disable_crypto )
                 web.Hash = HashPassword(pcc + frame);
+
+            web.Fetch(this.LastQuery);
 
             if (web.Result.Length == 0)
             {
@@ -869,7 +866,7 @@ namespace ZigbeeLib.AlneDex
                 return false;
             }
 
-            string LastQuery = this.DominusUrl + "/gasstation/csvapi/index/?q=PCC000;IV;"
+            LastQuery = this.DominusUrl + "/gasstation/csvapi/index/?q=PCC000;IV;"
                                 + parameters["username"] + ";" + HashPassword(parameters["password"])
                                 + ";" + parameters["sale"];
 
@@ -940,6 +937,7 @@ namespace ZigbeeLib.AlneDex
                 for (int i = 0; i < resp.Length; i++)
                 {
                     string cad = resp[i];
+                    if (cad.Length < 2) continue;
                     switch (cad.Substring(0, 2))
                     {
                         case "3B":

@@ -110,6 +110,22 @@ namespace CalnoVio.Tests
         }
 
         [Fact]
+        public void DominusEncryptsItsQueriesWhenCryptoIsOn()
+        {
+            IniConfigSource config = new IniConfigSource();
+            config.AddConfig("Dominus").Set("Crypto", "true");
+            try
+            {
+                new ZigbeeLib.AlneDex.IntegrateDominus().Settings(config);
+                Assert.NotEqual("PCC001;VA;25005F3669", ZigbeeLib.AlneDex.IntegrateDominus.encrypt("PCC001;VA;25005F3669"));
+            }
+            finally
+            {
+                ZigbeeLib.AlneDex.IntegrateDominus._disable_crypto = true;
+            }
+        }
+
+        [Fact]
         public void WebServerParsesTheCommandAndItsKeys()
         {
             Dictionary<string, string> request = IaWebServer.ParseRequestUri("GET /?command=info&pcc=PCC001&amp;empty=&broken");
