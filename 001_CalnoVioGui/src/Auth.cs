@@ -97,7 +97,7 @@ namespace CalnoVio.Gui {
         }
 
         private void client_ResponseRecived(object sender, HubAnswer response) {
-            bool isAnswered = client.Command == "login" || response.message.IndexOf("autentico exitosamente") > 0;
+            bool isAnswered = client.Command == "login" || response.message.IndexOf("autentico exitosamente") > -1;
             if (isAnswered && !response.error && response.data.ContainsKey("role_alias")) {
                 Username = response.data["username"];
                 Rol = response.data["role_alias"];

@@ -190,6 +190,10 @@ namespace CalnoVio.Gui
                 }
 
                 TimerInactivityUser.Stop();
+
+                txtStatusUser.Text = "Aun no se ha Autenticado";
+                User = "default";
+                Password = "";
             }
         }
 
@@ -474,11 +478,14 @@ namespace CalnoVio.Gui
         }
 
         /// <summary>
-        /// Closing the window only hides it to the tray; the process ends only through the tray
-        /// menu's "Salir" item, which calls Application.ExitThread.
+        /// Closing the window only hides it to the tray; the process ends through the tray menu's
+        /// "Salir" item, which calls Application.ExitThread, or with the Windows session.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
+            // Ending the Windows session closes it for good
+            FormClosingEventArgs closing = e as FormClosingEventArgs;
+            if (closing != null && closing.CloseReason == CloseReason.WindowsShutDown) return;
             e.Cancel = true;
             this.Visible = false;
 

@@ -9,7 +9,8 @@ namespace CalnoVio.Gui
 {
     /// <summary>
     /// Cliente HTTP de todos los paneles: envia ?command=...&amp;clave=valor al servidor web del
-    /// servicio y convierte su respuesta callbackFunc({...}) en un HubAnswer.
+    /// servicio y convierte su respuesta callbackFunc({...}) en un HubAnswer. El hilo de un panel
+    /// arma y envia su peticion con el cliente tomado (lock), una peticion a la vez.
     /// </summary>
     public class WebClient
     {

@@ -163,28 +163,30 @@ namespace CalnoVio.Gui.ConfigForms
                 // click.
                 ThreadStart t = () =>
                 {
-                    // Clears the previous request's parameters so they don't carry into this one.
-                    client.Clear();
-                    client.Add("command", "display_price");
-                    client.Add("dpu", txtPanel.Text);
-                    client.Add("nFaces", this.nFaces.Value.ToString());
-                    client.Add("nDisplays", this.nDisplay.Value.ToString());
-                    client.Add("nDigits", this.nDigits.Value.ToString());
-                    // Sends the selected index, so "NO" is 0, "SI" is 1, and -1 means nothing was
-                    // chosen. The decimal setting is sent the same way.
-                    client.Add("fraction", this.fraction.SelectedIndex.ToString());
-                    // Brightness is sent exactly as typed.
-                    client.Add("brightness", this.txtBrightness.Text);
-                    client.Add("decimal", this.cbDecimal.SelectedIndex.ToString());
-                    client.Add("product", DisplayProduct);
-                    
-
-                    try
+                    lock (client)
                     {
-                        clearControlsForNewRequest(this, null);
-                        client.RetreiveJson();
+                        // A control read from this thread that fails is reported like a failed request
+                        try
+                        {
+                            // Clears the previous request's parameters so they don't carry into this one.
+                            client.Clear();
+                            client.Add("command", "display_price");
+                            client.Add("dpu", txtPanel.Text);
+                            client.Add("nFaces", this.nFaces.Value.ToString());
+                            client.Add("nDisplays", this.nDisplay.Value.ToString());
+                            client.Add("nDigits", this.nDigits.Value.ToString());
+                            // Sends the selected index, so "NO" is 0, "SI" is 1, and -1 means nothing was
+                            // chosen. The decimal setting is sent the same way.
+                            client.Add("fraction", this.fraction.SelectedIndex.ToString());
+                            // Brightness is sent exactly as typed.
+                            client.Add("brightness", this.txtBrightness.Text);
+                            client.Add("decimal", this.cbDecimal.SelectedIndex.ToString());
+                            client.Add("product", DisplayProduct);
+                            clearControlsForNewRequest(this, null);
+                            client.RetreiveJson();
+                        }
+                        catch (Exception) { showMessageVisor("", "Ocurrió un error tratando de Configurar la Pantalla", txtMessageVisor, "ERROR", pictureStatusButton); }
                     }
-                    catch (Exception) { showMessageVisor("", "Ocurrió un error tratando de Configurar la Pantalla", txtMessageVisor, "ERROR", pictureStatusButton); }
                 };
                 Thread p = new Thread(t);
                 p.Start();

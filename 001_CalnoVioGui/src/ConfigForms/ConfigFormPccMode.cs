@@ -79,15 +79,17 @@ namespace CalnoVio.Gui.ConfigForms
 						    case "set_cdg":    
 						        if (!response.error && response.message.IndexOf("SetCdg") > -1 && response.data["pcc"] == this.txtPanel.Text) {
 						            if (response.data.Count > 1) {
-						                var cdg1 = "";
-						                var cdg2 = "";
-						                if(response.data.ContainsKey("cdg")){
-						                    cdg1 = this.txtChangeCdg1.Text = response.data["cdg"];
-						                }
-						                if(response.data.ContainsKey("cdg2")){
-						                    cdg2 =  this.txtChangeCdg2.Text = response.data["cdg2"];
-						                }
-						                this.txtCDGPresents.Text = String.Format("Concentrador Configurado Actualmente:\r\n{0}\r\n{1}", cdg1 , cdg2);
+						                this.txtMessageVisor.UIThread( delegate() {
+						                    var cdg1 = "";
+						                    var cdg2 = "";
+						                    if(response.data.ContainsKey("cdg")){
+						                        cdg1 = this.txtChangeCdg1.Text = response.data["cdg"];
+						                    }
+						                    if(response.data.ContainsKey("cdg2")){
+						                        cdg2 =  this.txtChangeCdg2.Text = response.data["cdg2"];
+						                    }
+						                    this.txtCDGPresents.Text = String.Format("Concentrador Configurado Actualmente:\r\n{0}\r\n{1}", cdg1 , cdg2);
+						                });
 						            }
 						            showMessageVisor("", "Se ha realizado el cambio de CDG Correctamente", this.txtMessageVisor, "INFO", this.pictureStatusButton);
 						            
@@ -319,22 +321,25 @@ namespace CalnoVio.Gui.ConfigForms
 			    // Both requests run on one background thread in this order. The info2 handler
 			    // appends to the concentrator text that the info answer writes.
 			    Thread ReadInfoPcc = new Thread(new ThreadStart(delegate {
-			        client.Clear();
-			        client.Add("command", "info");
-			        client.Add("pcc", this.txtPanel.Text);
-			        // Each request has its own try, so a failed info still lets info2 be tried.
-			        try{
-			            client.RetreiveJson();
-			        } catch (Exception) {
-			            showMessageVisor("", "Ocurrió un error tratando de consultar la configuracion actual", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
-			        }
-			        client.Clear();
-			        client.Add("command", "info2");
-			        client.Add("pcc", this.txtPanel.Text);
-			        try{
-			            client.RetreiveJson();
-			        } catch (Exception) {
-			        	showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de consultar el segundo CDG", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+			        lock (client)
+			        {
+				        client.Clear();
+				        client.Add("command", "info");
+				        client.Add("pcc", this.txtPanel.Text);
+				        // Each request has its own try, so a failed info still lets info2 be tried.
+				        try{
+				            client.RetreiveJson();
+				        } catch (Exception) {
+				            showMessageVisor("", "Ocurrió un error tratando de consultar la configuracion actual", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+				        }
+				        client.Clear();
+				        client.Add("command", "info2");
+				        client.Add("pcc", this.txtPanel.Text);
+				        try{
+				            client.RetreiveJson();
+				        } catch (Exception) {
+				        	showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de consultar el segundo CDG", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+				        }
 			        }
 			    }));
 			    ReadInfoPcc.Start();
@@ -360,7 +365,8 @@ namespace CalnoVio.Gui.ConfigForms
 		    configuration2 = Convert.ToString(Convert.ToInt64(configuration2, 2));
 		
 		    // These checks run in order, so if several boxes are checked the last one wins. The
-		    // mode box checked last in this order is the one sent.
+		    // mode box checked last in this order is the one sent; with none checked none is sent.
+		    this.ConfigPrerecorded = string.Empty;
 		    if (this.chIA.Checked)
 		    	this.ConfigPrerecorded = "0";
 
@@ -379,20 +385,23 @@ namespace CalnoVio.Gui.ConfigForms
 	            clearControlsForNewRequest(this, null);
 	            showMessageVisor(this.txtPanel.Text, "Consultando", this.txtMessageVisor, "PROC", this.pictureStatusButton);
 			    Thread ReadInfoPcc = new Thread(new ThreadStart(delegate {
-			        client.Clear();
-			        client.Add("command", "set_config");
-			        client.Add("pcc", this.txtPanel.Text);
-			        client.Add("conf1", configuration1);
-			        client.Add("conf2", configuration2);
-			        client.Add("hoses", "");
-			        client.Add("nFaces", "");
-			        client.Add("nHoses", "");
-			        if(ConfigPrerecorded != string.Empty || ConfigPrerecorded != "")
-			        	client.Add("ConfigPre", ConfigPrerecorded);
-			        try{
-			            client.RetreiveJson();
-			        } catch (Exception) {
-			        	showMessageVisor("", "Ocurrió un error tratando de configurar la operación del "+this.txtPanel.Text, this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+			        lock (client)
+			        {
+				        client.Clear();
+				        client.Add("command", "set_config");
+				        client.Add("pcc", this.txtPanel.Text);
+				        client.Add("conf1", configuration1);
+				        client.Add("conf2", configuration2);
+				        client.Add("hoses", "");
+				        client.Add("nFaces", "");
+				        client.Add("nHoses", "");
+				        if(ConfigPrerecorded != string.Empty || ConfigPrerecorded != "")
+				        	client.Add("ConfigPre", ConfigPrerecorded);
+				        try{
+				            client.RetreiveJson();
+				        } catch (Exception) {
+				        	showMessageVisor("", "Ocurrió un error tratando de configurar la operación del "+this.txtPanel.Text, this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+				        }
 			        }
 			    }));
 			    ReadInfoPcc.Start();
@@ -404,20 +413,24 @@ namespace CalnoVio.Gui.ConfigForms
 		{ 
 		    // Index 0 is the placeholder, so the code is index - 1. Example: GILBARCO at index 2
 		    // sends "1".
-		    if(this.cbMarck.SelectedIndex-1 != -1){
+		    if(this.cbMarck.SelectedIndex > 0){
 		    	if (isValidPcc(this.txtPanel.Text ,this.txtMessageVisor)){
 		            string codeMark = Convert.ToString(this.cbMarck.SelectedIndex - 1);
 		            clearControlsForNewRequest(this, null);
 		            showMessageVisor(this.txtPanel.Text, "Consultando", this.txtMessageVisor, "PROC", this.pictureStatusButton);
 				    Thread ReadInfoPcc = new Thread(new ThreadStart(delegate {
-		                client.Add("command", "change_mark");
-		                client.Add("pcc", this.txtPanel.Text);
-		                client.Add("codMark", codeMark);
-				        try{
-				            client.RetreiveJson();
-				        } catch (Exception) {
-				        	showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de cambiar la Marca de Surtidor", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
-				        }
+		                lock (client)
+		                {
+			                client.Clear();
+			                client.Add("command", "change_mark");
+			                client.Add("pcc", this.txtPanel.Text);
+			                client.Add("codMark", codeMark);
+					        try{
+					            client.RetreiveJson();
+					        } catch (Exception) {
+					        	showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de cambiar la Marca de Surtidor", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+					        }
+		                }
 				    }));
 				    ReadInfoPcc.Start();
 		    	}
@@ -455,25 +468,28 @@ namespace CalnoVio.Gui.ConfigForms
 		        clearControlsForNewRequest(this, null);
 		        showMessageVisor(this.txtPanel.Text, "Consultando", this.txtMessageVisor, "PROC", this.pictureStatusButton);
 			    Thread ReadInfoPcc = new Thread(new ThreadStart(delegate {
-				    	// Unlike the other buttons, the PCC is validated on the worker thread,
-				    	// after the status viewer already shows "Consultando".
-				    	if (isValidPcc(this.txtPanel.Text ,this.txtMessageVisor))
+				    	lock (client)
 				    	{
-					        try{
-					            client.RetreiveJson();
-					        } catch (Exception) {
-					        	showMessageVisor("", "Ocurrió un error tratando de configurar un CDG", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
-					        }
-					        // After a change, info2 is asked for so the second concentrator is
-					        // read back from the device.
-					        client.Clear();
-					        client.Add("command", "info2");
-					        client.Add("pcc", this.txtPanel.Text);
-					        try{
-					            client.RetreiveJson();
-					        } catch (Exception) {
-					        	showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de consultar el segundo CDG", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
-					        }
+					    	// Unlike the other buttons, the PCC is validated on the worker thread,
+					    	// after the status viewer already shows "Consultando".
+					    	if (isValidPcc(this.txtPanel.Text ,this.txtMessageVisor))
+					    	{
+						        try{
+						            client.RetreiveJson();
+						        } catch (Exception) {
+						        	showMessageVisor("", "Ocurrió un error tratando de configurar un CDG", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+						        }
+						        // After a change, info2 is asked for so the second concentrator is
+						        // read back from the device.
+						        client.Clear();
+						        client.Add("command", "info2");
+						        client.Add("pcc", this.txtPanel.Text);
+						        try{
+						            client.RetreiveJson();
+						        } catch (Exception) {
+						        	showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de consultar el segundo CDG", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+						        }
+					    	}
 				    	}
 			    }));
 			    ReadInfoPcc.Start();

@@ -204,7 +204,7 @@ namespace CalnoVio.Gui.ConfigForms
                                 // Red marks the manual command box as failed. It holds the text
                                 // left from before, since the success branch is the only one that
                                 // writes new text into it.
-                                txtMessageManualCommand.ForeColor = Color.Red;
+                                HelperControls.UIThread(txtMessageManualCommand, () => txtMessageManualCommand.ForeColor = Color.Red);
                             }
                         }
                     }
@@ -290,7 +290,7 @@ namespace CalnoVio.Gui.ConfigForms
                         closesCount = posclose - posLastClose;
                     }
                     if (closesCount > 0)
-                        message = message + " y " + closesCount + " cierres";
+                        message = message + (message != "" ? " y " : " ") + closesCount + " cierres";
 
 
                     // The message stays empty only when neither count is above zero. Only that
@@ -326,20 +326,23 @@ namespace CalnoVio.Gui.ConfigForms
                 // this call.
                 System.Threading.Thread task = new System.Threading.Thread(() =>
                 {
-                    // Clear must come before the Adds. The client is reused, and parameters from
-                    // the previous request would otherwise be sent again.
-                    client.Clear();
-                    client.Add("command", "status");
-                    client.Add("pcc", txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        // An exception here means no response event is raised for this request, so
-                        // the error is shown from the catch instead.
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar el estado", txtMessageVisor, "ERROR", pictureStatusButton);
+                        // Clear must come before the Adds. The client is reused, and parameters from
+                        // the previous request would otherwise be sent again.
+                        client.Clear();
+                        client.Add("command", "status");
+                        client.Add("pcc", txtPanel.Text);
+                        try
+                        {
+                            // An exception here means no response event is raised for this request, so
+                            // the error is shown from the catch instead.
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar el estado", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 });
                 task.Start();
@@ -355,16 +358,19 @@ namespace CalnoVio.Gui.ConfigForms
 
                 System.Threading.Thread task = new System.Threading.Thread(() =>
                 {
-                    client.Clear();
-                    client.Add("command", "resend_sales");
-                    client.Add("pcc", txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Reenviar Ventas", txtMessageVisor, "ERROR", pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "resend_sales");
+                        client.Add("pcc", txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Reenviar Ventas", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 });
                 task.Start();
@@ -380,16 +386,19 @@ namespace CalnoVio.Gui.ConfigForms
 
                 System.Threading.Thread task = new System.Threading.Thread(() =>
                 {
-                    client.Clear();
-                    client.Add("command", "del_last_sale");
-                    client.Add("pcc", txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Ignorar la Ultima venta", txtMessageVisor, "ERROR", pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "del_last_sale");
+                        client.Add("pcc", txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Ignorar la Ultima venta", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 });
                 task.Start();
@@ -404,16 +413,19 @@ namespace CalnoVio.Gui.ConfigForms
                 showMessageVisor(txtPanel.Text, "Consultando", txtMessageVisor, "PROC", pictureStatusButton);
 
                 System.Threading.Thread task = new System.Threading.Thread(() => {
-                    client.Clear();
-                    client.Add("command", "resend_closes");
-                    client.Add("pcc", txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Reenviar Cierres", txtMessageVisor, "ERROR", pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "resend_closes");
+                        client.Add("pcc", txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Reenviar Cierres", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 });
                 task.Start();
@@ -428,16 +440,19 @@ namespace CalnoVio.Gui.ConfigForms
                 showMessageVisor(txtPanel.Text, "Consultando", txtMessageVisor, "PROC", pictureStatusButton);
 
                 System.Threading.Thread task = new System.Threading.Thread(() => {
-                    client.Clear();
-                    client.Add("command", "del_last_close");
-                    client.Add("pcc", txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Ignorar el Último Cierre", txtMessageVisor, "ERROR", pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "del_last_close");
+                        client.Add("pcc", txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Ignorar el Último Cierre", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 });
                 task.Start();
@@ -464,17 +479,20 @@ namespace CalnoVio.Gui.ConfigForms
 
                     System.Threading.Thread task = new System.Threading.Thread(() =>
                     {                        
-                        client.Clear();
-                        client.Add("command", "manual");
-                        client.Add("pcc", txtPanel.Text);
-                        client.Add("cmd", cmd);
-                        try
+                        lock (client)
                         {
-                            client.RetreiveJson();
-                        }
-                        catch (Exception)
-                        {
-                            showMessageVisor("", "Ocurrió un error tratando de Enviar un Comando Manual", txtMessageVisor, "ERROR", pictureStatusButton);
+                            client.Clear();
+                            client.Add("command", "manual");
+                            client.Add("pcc", txtPanel.Text);
+                            client.Add("cmd", cmd);
+                            try
+                            {
+                                client.RetreiveJson();
+                            }
+                            catch (Exception)
+                            {
+                                showMessageVisor("", "Ocurrió un error tratando de Enviar un Comando Manual", txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
                         }
                     });
                     task.Start();

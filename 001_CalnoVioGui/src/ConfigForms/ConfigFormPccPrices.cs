@@ -167,15 +167,18 @@ namespace CalnoVio.Gui.ConfigForms
                 System.Threading.Thread th = new System.Threading.Thread(
                         delegate()
                         {
-                            client.Clear();
-                            client.Add("command", "change_price");
-                            client.Add("pcc", txtPanel.Text);
-                            client.Add("prices", prices);
-                            client.Add("date", date);
-                            try {
-                                client.RetreiveJson();
-                            } catch (Exception) {
-                                showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Realizar un cambio de Precios", txtMessageVisor, "ERROR", pictureStatusButton);
+                            lock (client)
+                            {
+                                client.Clear();
+                                client.Add("command", "change_price");
+                                client.Add("pcc", txtPanel.Text);
+                                client.Add("prices", prices);
+                                client.Add("date", date);
+                                try {
+                                    client.RetreiveJson();
+                                } catch (Exception) {
+                                    showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de Realizar un cambio de Precios", txtMessageVisor, "ERROR", pictureStatusButton);
+                                }
                             }
                         });
                 th.Start();
@@ -190,13 +193,16 @@ namespace CalnoVio.Gui.ConfigForms
                 System.Threading.Thread th = new System.Threading.Thread(
                         delegate()
                         {
-                            client.Clear();
-                            client.Add("command", "get_price");
-                            client.Add("pcc", txtPanel.Text);
-                            try {
-                                client.RetreiveJson();
-                            } catch (Exception) {
-                                showMessageVisor("", "Ocurrió un error tratando de consultar los Precios Actuales", txtMessageVisor, "ERROR", pictureStatusButton);
+                            lock (client)
+                            {
+                                client.Clear();
+                                client.Add("command", "get_price");
+                                client.Add("pcc", txtPanel.Text);
+                                try {
+                                    client.RetreiveJson();
+                                } catch (Exception) {
+                                    showMessageVisor("", "Ocurrió un error tratando de consultar los Precios Actuales", txtMessageVisor, "ERROR", pictureStatusButton);
+                                }
                             }
                         });
                 th.Start();

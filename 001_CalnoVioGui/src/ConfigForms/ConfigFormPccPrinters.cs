@@ -194,11 +194,14 @@ namespace CalnoVio.Gui.ConfigForms
             }
             // Example: after change_bill succeeds with bill true and receipt false, and txtPanel
             // holding "PCC001", the visor shows "Se ha Cambiado la Próxima Numeración para:
-            // Factura -  en el PCC001". This runs after every reply, whatever its command.
+            // Factura -  en el PCC001". This runs after every reply, whatever its command, and
+            // shows each change once.
             string mensaje = "Se ha Cambiado la Próxima Numeración para: " + (bill ? "Factura" : "") + " - " + (receipt ? "Recibo" : "");
             if (bill || receipt)
             {
                 showMessageVisor("", mensaje + " en el " + txtPanel.Text, txtMessageVisor, "INFO", pictureStatusButton);
+                bill = false;
+                receipt = false;
             }
 
         }//Fin client_ResponseRecivedPrinters
@@ -316,39 +319,42 @@ namespace CalnoVio.Gui.ConfigForms
                 // them keeps the command and pcc of the first out of the second.
                 new Thread(() =>
                 {
-                    //Limpiamos las variables Parametros del cliente
-                    client.Clear();
-
-                    // Creamos el comando a enviar
-                    client.Add("command", "info");
-                    client.Add("pcc", this.txtPanel.Text);
-
-                    //Ejecutamos el comando INFO
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar las Impresoras configuradas", txtMessageVisor, "ERROR", pictureStatusButton);
-                    }
+                        //Limpiamos las variables Parametros del cliente
+                        client.Clear();
 
-                    //Limpiamos las variables Parametros del cliente
-                    client.Clear();
+                        // Creamos el comando a enviar
+                        client.Add("command", "info");
+                        client.Add("pcc", this.txtPanel.Text);
 
-                    // Creamos el comando a enviar
-                    client.Add("command", "numbering");
-                    client.Add("pcc", this.txtPanel.Text);
+                        //Ejecutamos el comando INFO
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar las Impresoras configuradas", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
 
-                    //Ejecutamos el comando Numbering
-                    try
-                    {
-                        client.RetreiveJson();
+                        //Limpiamos las variables Parametros del cliente
+                        client.Clear();
 
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor("", "Ocurrió un error tratando de consultar la Numeración de Facturación", txtMessageVisor, "ERROR", pictureStatusButton);
+                        // Creamos el comando a enviar
+                        client.Add("command", "numbering");
+                        client.Add("pcc", this.txtPanel.Text);
+
+                        //Ejecutamos el comando Numbering
+                        try
+                        {
+                            client.RetreiveJson();
+
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor("", "Ocurrió un error tratando de consultar la Numeración de Facturación", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 }).Start();
             }//Fin if ValPCC
@@ -365,42 +371,45 @@ namespace CalnoVio.Gui.ConfigForms
                 showMessageVisor(txtPanel.Text, "Consultando", txtMessageVisor, "PROC", pictureStatusButton);
                 new Thread(() =>
                 {
-                    //Limpiamos las variables Parametros del cliente
-                    client.Clear();
-
-                    // Creamos el comando a enviar
-                    client.Add("command", "set_printer");
-                    client.Add("pcc", txtPanel.Text);
-
-                    //Agregamos las impresoras en caso de haber ingresado algo en ellas
-                    if (txtPrinter1.Text != "" && txtPrinter1.Text != "PRT000")
+                    lock (client)
                     {
-                        client.Add("printer1", txtPrinter1.Text);
+                        //Limpiamos las variables Parametros del cliente
+                        client.Clear();
 
-                        if (txtPrinter2.Text != "") //Agregamos la segunda en caso de haber ingresado algo
-                        {
-                            client.Add("printer2", txtPrinter2.Text);
-                        }
+                        // Creamos el comando a enviar
+                        client.Add("command", "set_printer");
+                        client.Add("pcc", txtPanel.Text);
 
-                        //Ejecutamos el comando setPrinter
-                        try
+                        //Agregamos las impresoras en caso de haber ingresado algo en ellas
+                        if (txtPrinter1.Text != "" && txtPrinter1.Text != "PRT000")
                         {
-                            // The clear comes after printer1 and printer2 have been added to
-                            // client, so the values sent are those typed before the clear.
-                            HelperControls.UIThread(this.txtMessageVisor, () =>
+                            client.Add("printer1", txtPrinter1.Text);
+
+                            if (txtPrinter2.Text != "") //Agregamos la segunda en caso de haber ingresado algo
                             {
-                                clearControlsForNewRequest(this, null);
-                            });
-                            client.RetreiveJson();
-                        }
-                        catch (Exception)
+                                client.Add("printer2", txtPrinter2.Text);
+                            }
+
+                            //Ejecutamos el comando setPrinter
+                            try
+                            {
+                                // The clear comes after printer1 and printer2 have been added to
+                                // client, so the values sent are those typed before the clear.
+                                HelperControls.UIThread(this.txtMessageVisor, () =>
+                                {
+                                    clearControlsForNewRequest(this, null);
+                                });
+                                client.RetreiveJson();
+                            }
+                            catch (Exception)
+                            {
+                                showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de configurar las Impresoras", txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
+                        } //fin if nombre de impresoras
+                        else
                         {
-                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de configurar las Impresoras", txtMessageVisor, "ERROR", pictureStatusButton);
+                            showMessageVisor(txtPanel.Text, "Debe ingresar al menos una impresora para configurar", txtMessageVisor, "ERROR", pictureStatusButton);
                         }
-                    } //fin if nombre de impresoras
-                    else
-                    {
-                        showMessageVisor(txtPanel.Text, "Debe ingresar al menos una impresora para configurar", txtMessageVisor, "ERROR", pictureStatusButton);
                     }
                 }).Start();
             }
@@ -418,23 +427,26 @@ namespace CalnoVio.Gui.ConfigForms
                 showMessageVisor(txtPanel.Text, "Consultando", txtMessageVisor, "PROC", pictureStatusButton);
                 new Thread(() =>
                 {
-                    //Limpiamos las variables Parametros del cliente
-                    client.Clear();
-
-                    // Creamos el comando a enviar
-                    client.Add("command", "numbering");
-                    client.Add("pcc", txtPanel.Text);
-
-                    //Ejecutamos el comando numbering
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor("", "Ocurrió un error tratando de consultar la Numeración", txtMessageVisor, "ERROR", pictureStatusButton);
-                    }
+                        //Limpiamos las variables Parametros del cliente
+                        client.Clear();
 
+                        // Creamos el comando a enviar
+                        client.Add("command", "numbering");
+                        client.Add("pcc", txtPanel.Text);
+
+                        //Ejecutamos el comando numbering
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor("", "Ocurrió un error tratando de consultar la Numeración", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
+
+                    }
                 }).Start();
             }//Fin If Validar Pcc
         }//Fin btnShowNumbering_Click
@@ -457,35 +469,39 @@ namespace CalnoVio.Gui.ConfigForms
                 showMessageVisor(txtPanel.Text, "Consultando", txtMessageVisor, "PROC", pictureStatusButton);
                 new Thread(() =>
                 {
-                    client.Add("command", "set_cdg");
-                    client.Add("pcc", txtPanel.Text);
-                    // cdg is always sent, as an empty string.
-                    client.Add("cdg", ""); //Mandamos la cdg en vacio
-                    if (!txtPrefix.Text.Equals(""))
+                    lock (client)
                     {
-                        client.Add("prefix", txtPrefix.Text);
-                    }
+                        client.Clear();
+                        client.Add("command", "set_cdg");
+                        client.Add("pcc", txtPanel.Text);
+                        // cdg is always sent, as an empty string.
+                        client.Add("cdg", ""); //Mandamos la cdg en vacio
+                        if (!txtPrefix.Text.Equals(""))
+                        {
+                            client.Add("prefix", txtPrefix.Text);
+                        }
 
-                    if (!txtRangeStart.Text.Equals(""))
-                    {
-                        client.Add("start", txtRangeStart.Text);
-                    }
+                        if (!txtRangeStart.Text.Equals(""))
+                        {
+                            client.Add("start", txtRangeStart.Text);
+                        }
 
-                    if (!txtRangeEnd.Text.Equals(""))
-                    {
-                        client.Add("end", txtRangeEnd.Text);
-                    }
+                        if (!txtRangeEnd.Text.Equals(""))
+                        {
+                            client.Add("end", txtRangeEnd.Text);
+                        }
 
-                    try
-                    {
-                        // As in btnPrinter_Click, the clear follows the Add calls, so the prefix
-                        // and range already queued are the ones sent.
-                        clearControlsForNewRequest(this, null);
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor("", "Ocurrió un error tratando de configurar la Numeración de Facturación", txtMessageVisor, "ERROR", pictureStatusButton);
+                        try
+                        {
+                            // As in btnPrinter_Click, the clear follows the Add calls, so the prefix
+                            // and range already queued are the ones sent.
+                            clearControlsForNewRequest(this, null);
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor("", "Ocurrió un error tratando de configurar la Numeración de Facturación", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 }).Start();
             }
@@ -510,37 +526,42 @@ namespace CalnoVio.Gui.ConfigForms
                 //Mandamos Peticion al Cliente
                 new Thread(() =>
                 {
-                    // An empty box skips its command. With both empty nothing is sent and the
-                    // status stays at "Consultando". The bill change always goes before the
-                    // receipt change, on the same thread.
-                    if (nextBill != String.Empty)
+                    lock (client)
                     {
-                        client.Add("command", "change_bill");
-                        client.Add("pcc", txtPanel.Text);
-                        client.Add("bill", nextBill);
+                        // An empty box skips its command. With both empty nothing is sent and the
+                        // status stays at "Consultando". The bill change always goes before the
+                        // receipt change, on the same thread.
+                        if (nextBill != String.Empty)
+                        {
+                            client.Clear();
+                            client.Add("command", "change_bill");
+                            client.Add("pcc", txtPanel.Text);
+                            client.Add("bill", nextBill);
 
-                        try
-                        {
-                            client.RetreiveJson();
+                            try
+                            {
+                                client.RetreiveJson();
+                            }
+                            catch (Exception)
+                            {
+                                showMessageVisor("", "Ocurrió un error tratando de cambiar la Próxima numeracion de Factura", txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
                         }
-                        catch (Exception)
+                        if (nextReceipt != String.Empty)
                         {
-                            showMessageVisor("", "Ocurrió un error tratando de cambiar la Próxima numeracion de Factura", txtMessageVisor, "ERROR", pictureStatusButton);
-                        }
-                    }
-                    if (nextReceipt != String.Empty)
-                    {
-                        client.Add("command", "change_receipt");
-                        client.Add("pcc", txtPanel.Text);
-                        client.Add("receipt", nextReceipt);
+                            client.Clear();
+                            client.Add("command", "change_receipt");
+                            client.Add("pcc", txtPanel.Text);
+                            client.Add("receipt", nextReceipt);
 
-                        try
-                        {
-                            client.RetreiveJson();
-                        }
-                        catch (Exception)
-                        {
-                            showMessageVisor("", "Ocurrió un error tratando de cambiar la Próxima Numeración de Recibo", txtMessageVisor, "ERROR", pictureStatusButton);
+                            try
+                            {
+                                client.RetreiveJson();
+                            }
+                            catch (Exception)
+                            {
+                                showMessageVisor("", "Ocurrió un error tratando de cambiar la Próxima Numeración de Recibo", txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
                         }
                     }
                 }).Start();

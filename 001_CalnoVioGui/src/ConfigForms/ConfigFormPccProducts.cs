@@ -300,18 +300,21 @@ namespace CalnoVio.Gui.ConfigForms
             // client_ResponseRecivedFormPccProducts.
             Thread thread = new Thread(delegate()
             {
-                if (isValidPcc(txtPanel.Text, txtMessageVisor))
+                lock (client)
                 {
-                    client.Clear();
-                    client.Add("command", "info");
-                    client.Add("pcc", txtPanel.Text);
-                    try
+                    if (isValidPcc(txtPanel.Text, txtMessageVisor))
                     {
-                        client.RetreiveJson();
-                    }
-                    catch (Exception)
-                    {
-                        showMessageVisor("", "Ocurrió un error tratando de consultar los productos por manguera", txtMessageVisor, "ERROR", pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "info");
+                        client.Add("pcc", txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch (Exception)
+                        {
+                            showMessageVisor("", "Ocurrió un error tratando de consultar los productos por manguera", txtMessageVisor, "ERROR", pictureStatusButton);
+                        }
                     }
                 }
             });
@@ -432,22 +435,25 @@ namespace CalnoVio.Gui.ConfigForms
                     // user confirmed.
                     Thread thread = new Thread(delegate()
                     {
-                        client.Clear();
-                        client.Add("command", "set_config");
-                        client.Add("pcc", this.txtPanel.Text);
-                        client.Add("conf1", "");
-                        client.Add("conf2", "");
-                        client.Add("hoses", Pxm1);
-                        client.Add("nFaces", NFaces.ToString());
-                        client.Add("nHoses", NHoses.ToString());
-                        client.Add("ConfigPre", "");
-                        try
+                        lock (client)
                         {
-                            client.RetreiveJson();
-                        }
-                        catch (Exception)
-                        {
-                            showMessageVisor("", "Ocurrió un error tratando de configurar los productos por manguera", txtMessageVisor, "ERROR", pictureStatusButton);
+                            client.Clear();
+                            client.Add("command", "set_config");
+                            client.Add("pcc", this.txtPanel.Text);
+                            client.Add("conf1", "");
+                            client.Add("conf2", "");
+                            client.Add("hoses", Pxm1);
+                            client.Add("nFaces", NFaces.ToString());
+                            client.Add("nHoses", NHoses.ToString());
+                            client.Add("ConfigPre", "");
+                            try
+                            {
+                                client.RetreiveJson();
+                            }
+                            catch (Exception)
+                            {
+                                showMessageVisor("", "Ocurrió un error tratando de configurar los productos por manguera", txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
                         }
                     });
                     thread.Start();

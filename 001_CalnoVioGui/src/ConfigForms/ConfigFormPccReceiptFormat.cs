@@ -56,11 +56,15 @@ namespace CalnoVio.Gui.ConfigForms
             // Handle the response from HUB GUI
             this.client.ResponseRecived += this.client_ResponseRecived;
 
-            if (frmStart != null && frmStart.UserProfile == "admin")
+            // The profile is known once someone logs in, when the panel is shown
+            this.VisibleChanged += delegate
             {
-                this.txtViewFormat.Enabled = true;
-                this.txtViewFormat.ReadOnly = false;
-            }
+                if (frmStart != null && frmStart.UserProfile == "admin")
+                {
+                    this.txtViewFormat.Enabled = true;
+                    this.txtViewFormat.ReadOnly = false;
+                }
+            };
 
             this.Dock = DockStyle.Fill;
             FrmStart.PccChangedEvent += changePcc_PccChangedEvent;
@@ -171,11 +175,14 @@ namespace CalnoVio.Gui.ConfigForms
             // send in progress.
             if (!this.backgroundWorker1.IsBusy)
             {
-                this.client.Clear();
-                this.client.Add("command", commandTimerStatus);
-                this.client.Add("pcc", txtPanel.Text);
-                this.client.Add("statusReceipt", "");
-                this.client.RetreiveJson();
+                lock (this.client)
+                {
+                    this.client.Clear();
+                    this.client.Add("command", commandTimerStatus);
+                    this.client.Add("pcc", txtPanel.Text);
+                    this.client.Add("statusReceipt", "");
+                    this.client.RetreiveJson();
+                }
             }
         }
 
@@ -229,7 +236,7 @@ namespace CalnoVio.Gui.ConfigForms
                             this.btnSendReceitp.Enabled = true;
                             return;
                         }
-                        else if (answer.message != this.lastLineSended)
+                        else if (answer.message.Replace("\n", "") != this.mess)
                         {
                             this.imageStatus.Enabled = true;
                             this.showMessageVisor(this.txtPanel.Text, "Transmitiendo Formato", this.txtMessageVisor, "PROC", this.pictureStatusButton);
@@ -259,6 +266,7 @@ namespace CalnoVio.Gui.ConfigForms
             this.timerCheckSendFormatStatus.Interval = 500;
             this.timerCheckSendFormatStatus.Enabled = true;
             this.timerCheckSendFormatStatus.AutoReset = true;
+            this.timerCheckSendFormatStatus.Elapsed -= new ElapsedEventHandler(this.timerMonitorReceipt);
             this.timerCheckSendFormatStatus.Elapsed += new ElapsedEventHandler(this.timerMonitorReceipt);
         }
 
@@ -279,6 +287,7 @@ namespace CalnoVio.Gui.ConfigForms
                 this.StopTimerCheckSendFormatStatus.Interval = 30000;
                 this.StopTimerCheckSendFormatStatus.Enabled = true;
                 this.StopTimerCheckSendFormatStatus.AutoReset = true;
+                this.StopTimerCheckSendFormatStatus.Elapsed -= new ElapsedEventHandler(stopTimerCheckPrintStatus);
                 this.StopTimerCheckSendFormatStatus.Elapsed += new ElapsedEventHandler(stopTimerCheckPrintStatus);
 
                 /* limpiamos primer caracter */
@@ -310,7 +319,8 @@ namespace CalnoVio.Gui.ConfigForms
                     // loaded, with value "1".
                     this.client.Add(this.typeFormat, "1");
                     iniTimerCheckPrintStatus();
-                    this.backgroundWorker1.RunWorkerAsync();
+                    if (!backgroundWorker1.IsBusy)
+                        this.backgroundWorker1.RunWorkerAsync();
                 }
             }
         }

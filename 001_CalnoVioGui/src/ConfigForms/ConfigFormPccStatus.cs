@@ -151,8 +151,8 @@ namespace CalnoVio.Gui.ConfigForms
 
         /// <summary>
         /// Keys off the exact text statusFace produces, so renaming those strings breaks this
-        /// mapping. A hung face always shows "0" whatever p is. Empty or unknown face text changes
-        /// nothing and returns the text left by the previous call. When a is false, lifted and
+        /// mapping. A hung face always shows "0" whatever p is. Empty or unknown face text gives
+        /// empty text. When a is false, lifted and
         /// selling faces show "No Disponible".
         /// </summary>
         private string statusHose(string statusLblFace, int p, bool a)
@@ -170,6 +170,9 @@ namespace CalnoVio.Gui.ConfigForms
                 case "Levantado":
                     labelControl.Text = a ? p.ToString() : "No Disponible";              
                     labelControl.ForeColor = System.Drawing.Color.Red;
+                    break;
+                default:
+                    labelControl.Text = "";
                     break;
             }
             return labelControl.Text;
@@ -288,21 +291,24 @@ namespace CalnoVio.Gui.ConfigForms
             this.showMessageVisor(this.txtPanel.Text, "Consultando", this.txtMessageVisor, "PROC", this.pictureStatusButton);
             Thread t = new Thread(new ThreadStart(delegate
             {
-                if (this.isValidPcc(this.txtPanel.Text, this.txtMessageVisor))
+                lock (client)
                 {
-                    // The client is shared by all four buttons. Its parameters are cleared and
-                    // rebuilt for each request, and the command set here is what
-                    // client_ResponseRecived switches on.
-                    client.Clear();
-                    client.Add("command", "status");
-                    client.Add("pcc", this.txtPanel.Text);
-                    try
+                    if (this.isValidPcc(this.txtPanel.Text, this.txtMessageVisor))
                     {
-                        client.RetreiveJson();
-                    }
-                    catch
-                    {
-                        this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de consultar el estado", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        // The client is shared by all four buttons, one request at a time. Its
+                        // parameters are cleared and rebuilt for each request, and the command set
+                        // here is what client_ResponseRecived switches on.
+                        client.Clear();
+                        client.Add("command", "status");
+                        client.Add("pcc", this.txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch
+                        {
+                            this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de consultar el estado", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        }
                     }
                 }
             }));
@@ -319,16 +325,19 @@ namespace CalnoVio.Gui.ConfigForms
                 this.showMessageVisor(this.txtPanel.Text, "Consultando", this.txtMessageVisor, "PROC", this.pictureStatusButton);
                 Thread t = new Thread(new ThreadStart(delegate
                 {
-                    client.Clear();
-                    client.Add("command", "open");
-                    client.Add("pcc", this.txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch
-                    {
-                        this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de realizar la Apertura", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "open");
+                        client.Add("pcc", this.txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch
+                        {
+                            this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de realizar la Apertura", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        }
                     }
                 }));
                 t.Start();
@@ -343,16 +352,19 @@ namespace CalnoVio.Gui.ConfigForms
                 this.showMessageVisor(this.txtPanel.Text, "Consultando", this.txtMessageVisor, "PROC", this.pictureStatusButton);
                 Thread t = new Thread(new ThreadStart(delegate
                 {
-                    client.Clear();
-                    client.Add("command", "close");
-                    client.Add("pcc", this.txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();
-                    }
-                    catch
-                    {
-                        this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de realizar el Cierre", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "close");
+                        client.Add("pcc", this.txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();
+                        }
+                        catch
+                        {
+                            this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de realizar el Cierre", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        }
                     }
                 }));
                 t.Start();
@@ -367,16 +379,19 @@ namespace CalnoVio.Gui.ConfigForms
                 this.showMessageVisor(this.txtPanel.Text, "Consultando", this.txtMessageVisor, "PROC", this.pictureStatusButton);
                 Thread t = new Thread(new ThreadStart(delegate
                 {
-                    client.Clear();
-                    client.Add("command", "restart");
-                    client.Add("pcc", this.txtPanel.Text);
-                    try
+                    lock (client)
                     {
-                        client.RetreiveJson();                        
-                    }
-                    catch
-                    {
-                        this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de Reiniciar", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        client.Clear();
+                        client.Add("command", "restart");
+                        client.Add("pcc", this.txtPanel.Text);
+                        try
+                        {
+                            client.RetreiveJson();                        
+                        }
+                        catch
+                        {
+                            this.showMessageVisor(this.txtPanel.Text, "Ocurrió un error tratando de Reiniciar", this.txtMessageVisor, "ERROR", this.pictureStatusButton);
+                        }
                     }
                 }));
                 t.Start();

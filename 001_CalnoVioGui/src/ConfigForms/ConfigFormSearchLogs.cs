@@ -71,6 +71,12 @@ namespace CalnoVio.Gui.ConfigForms
 
         private void btnLogFolderSelect_Click(object sender, EventArgs e)
         {
+            // A load still running keeps its table until it ends
+            if (this.bkgWorkerLoading.IsBusy)
+            {
+                MessageBox.Show("Aún se están cargando los logs");
+                return;
+            }
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
             try
@@ -210,7 +216,7 @@ namespace CalnoVio.Gui.ConfigForms
 
         void bkgWorkerLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            this.lblStatusLogs.Text = "Carga de archivos completado";
+            this.lblStatusLogs.Text = e.Error == null ? "Carga de archivos completado" : "No fue posible cargar los archivos: " + e.Error.Message;
         }
     }
 }

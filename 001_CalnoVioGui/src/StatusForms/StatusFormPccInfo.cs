@@ -142,8 +142,8 @@ namespace CalnoVio.Gui.StatusForms
             //validar si se está recibiendo los datos de productos por manguera soportado en los nuevos paneles ($150)
             if (arrayPxm[0].ToString() != "M")
             {
-                // An index past the end of the string stops the listing. Rows added before that
-                // point stay in the list.
+                // An index past the end of the string stops the listing with a message. Rows added
+                // before that point stay in the list.
                 try 
                 {
                     /***Se recupera el producto por manguera de la respuesta del Panel****/
@@ -168,7 +168,10 @@ namespace CalnoVio.Gui.StatusForms
                         // pos jumps to 4 for face 2.
                         pos = pos + (4 - NHoses);
                     }
-                }catch (Exception e) { }
+                }catch (Exception e)
+                {
+                    showMessageVisor(txtPanel.Text, "Error mostrando los productos por manguera configurados", this.txtMessageVisor, "ERROR", pictureStatusButton);
+                }
             }
             else // de lo contrario recuperar los productos por manguera de la respuesta antigua del Panel ($73)
             {
@@ -259,7 +262,7 @@ namespace CalnoVio.Gui.StatusForms
                     labelControl.ForeColor = System.Drawing.Color.Red;
                     return labelControl.Text;
             }
-            return labelControl.Text;
+            return "";
         }
 
         /// <summary>
@@ -462,7 +465,7 @@ namespace CalnoVio.Gui.StatusForms
                         // and price9 to code 8. For example, a row showing "Diesel" maps to code 3
                         // and gets price4. The lookup goes through the display name, so
                         // GetProductCode and GetProductName must stay exact inverses.
-                        lvProduct.Items[i].SubItems[5].Text = Lprices[Convert.ToInt32(cprice)];
+                        lvProduct.Items[i].SubItems[5].Text = cprice == "" ? "" : Lprices[Convert.ToInt32(cprice)];
                     }
                     lvProduct.EndUpdate();
                 }
@@ -497,43 +500,44 @@ namespace CalnoVio.Gui.StatusForms
                     // Each request has its own try so that one failure does not stop the rest.
                     Thread t = new Thread(delegate()
                     {
-                        client.Clear();
-                        client.Add("command", "info");
-                        client.Add("pcc", txtPanel.Text);
-                        try
-                        { client.RetreiveJson(); }
-                        catch (Exception ex)
+                        lock (client)
                         {
-                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar la la Información General", this.txtMessageVisor, "ERROR", pictureStatusButton);
-                        }
-                        client.Clear();
-                        client.Add("command", "status");
-                        // Status is asked for the pcc taken from the last info answer, while the
-                        // other requests use the text box.
-                        client.Add("pcc", pcc);
-                        try
-                        { client.RetreiveJson(); }
-                        catch (Exception ex)
-                        {
-                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar el estado", this.txtMessageVisor, "ERROR", pictureStatusButton);
-                        }
-                        client.Clear();
-                        client.Add("command", "get_price");
-                        client.Add("pcc", txtPanel.Text);
-                        try
-                        { client.RetreiveJson(); }
-                        catch (Exception ex)
-                        {
-                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar precios", this.txtMessageVisor, "ERROR", pictureStatusButton);
-                        }
-                        client.Clear();
-                        client.Add("command", "info2");
-                        client.Add("pcc", txtPanel.Text);
-                        try
-                        { client.RetreiveJson(); }
-                        catch (Exception ex)
-                        {
-                            showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar la Versión de Inalámbrico", this.txtMessageVisor, "ERROR", pictureStatusButton);
+                            client.Clear();
+                            client.Add("command", "info");
+                            client.Add("pcc", txtPanel.Text);
+                            try
+                            { client.RetreiveJson(); }
+                            catch (Exception ex)
+                            {
+                                showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar la la Información General", this.txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
+                            client.Clear();
+                            client.Add("command", "status");
+                            client.Add("pcc", txtPanel.Text);
+                            try
+                            { client.RetreiveJson(); }
+                            catch (Exception ex)
+                            {
+                                showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar el estado", this.txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
+                            client.Clear();
+                            client.Add("command", "get_price");
+                            client.Add("pcc", txtPanel.Text);
+                            try
+                            { client.RetreiveJson(); }
+                            catch (Exception ex)
+                            {
+                                showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar precios", this.txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
+                            client.Clear();
+                            client.Add("command", "info2");
+                            client.Add("pcc", txtPanel.Text);
+                            try
+                            { client.RetreiveJson(); }
+                            catch (Exception ex)
+                            {
+                                showMessageVisor(txtPanel.Text, "Ocurrió un error tratando de consultar la Versión de Inalámbrico", this.txtMessageVisor, "ERROR", pictureStatusButton);
+                            }
                         }
                     });
                     t.Start();
