@@ -105,10 +105,13 @@ namespace CalnoVio.Tests
             Assert.True(OnUi(() => auth.LocalAuth("oblanor", "<ADMIN_PASSWORD>")));
             Assert.Equal("admin", start.UserProfile);
             Assert.True(Panel("ConfigFormPccOther").Button.Available);
+            VConfigForm formats = Panel("ConfigFormPccReceiptFormat");
+            Assert.False(OnUi(() => { formats.Button.PerformClick(); return ((RichTextBox)formats.Controls.Find("txtViewFormat", true)[0]).ReadOnly; }));
 
             OnUi(() => { auth.LogOut(); return true; });
             Assert.False(Panel("ConfigFormPccOther").Button.Available);
             Assert.True(Panel("StatusFormPccInfo").Button.Available);
+            Assert.Equal("Aun no se ha Autenticado", OnUi(() => Field<ToolStripLabel>(start, "txtStatusUser").Text));
         }
 
         [Fact]
@@ -124,6 +127,23 @@ namespace CalnoVio.Tests
                 return products.Controls.Find("txtMessageVisor", true)[0].Text;
             });
             Assert.Contains("seleccione un Producto en cada manguera", shown);
+        }
+
+        [Fact]
+        public void ModesPanelAsksForAMarkBeforeSending()
+        {
+            VConfigForm modes = Panel("ConfigFormPccMode");
+            string shown = OnUi(() =>
+            {
+                window.Value.UserProfile = "soporte";
+                modes.Button.PerformClick();
+                modes.Controls.Find("txtPanel", true)[0].Text = "PCC001";
+                ((ComboBox)modes.Controls.Find("cbMarck", true)[0]).SelectedIndex = -1;
+                ((Button)modes.Controls.Find("btnSetMark", true)[0]).PerformClick();
+                Auth.factory().LogOut();
+                return modes.Controls.Find("txtMessageVisor", true)[0].Text;
+            });
+            Assert.Contains("Debe eligir una Marca de Surtidor", shown);
         }
 
         [Fact]

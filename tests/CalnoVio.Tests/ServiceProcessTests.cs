@@ -335,6 +335,13 @@ namespace CalnoVio.Tests
             Panel("Open", "command", "open", "pcc", "PCC002");
             Assert.Equal("1", Panel("Status", "command", "status", "pcc", "PCC002").data["session"]);
             Assert.Equal("2", Panel("Restart", "command", "restart", "pcc", "PCC002").data["WhyRestart"]);
+
+            // Through the panel: the two faces of PCC002 are hung, the faces it lacks show no hose
+            VConfigForm status = GuiTests.Panel("ConfigFormPccStatus");
+            System.Windows.Forms.Control visor = status.Controls.Find("txtMessageVisor", true)[0];
+            GuiTests.OnUi(() => { status.Button.PerformClick(); status.Controls.Find("txtPanel", true)[0].Text = "PCC002"; ((System.Windows.Forms.Button)status.Controls.Find("btnShowStatus", true)[0]).PerformClick(); return true; });
+            Assert.True(GuiTests.WaitFor(() => GuiTests.OnUi(() => visor.Text).Contains("Consulta de Estado realizada con exito")), GuiTests.OnUi(() => visor.Text));
+            Assert.Equal(new[] { "0", "0", "" }, GuiTests.OnUi(() => new[] { 1, 2, 3 }.Select(face => status.Controls.Find("lblHoseFace" + face, true)[0].Text).ToArray()));
         }
 
         [Fact]

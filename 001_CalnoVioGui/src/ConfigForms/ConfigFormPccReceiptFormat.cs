@@ -292,6 +292,7 @@ namespace CalnoVio.Gui.ConfigForms
 
                 /* limpiamos primer caracter */
                 firstChar = 1;
+                this.mess = "";
                 
                 // "download_receipt" is set only by btnSendRemoteReceipt_Click, so this branch
                 // confirms a format that was downloaded and previewed. Otherwise the locally
