@@ -27,6 +27,7 @@ namespace ZigbeeLib.Exceptions
 
         protected PccPositionErrorException(System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
         }
     }

@@ -27,6 +27,7 @@ namespace ZigbeeLib.Exceptions
 
         protected SaleNotFoundException(System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
         }
     }
