@@ -83,7 +83,7 @@ namespace ZigbeeLib.AlneDex
                             {
                                     logger.Trace("Error al realizar peticion a Dominus: " + e.Message);
                                     // A server error comes with a response of its own, closed too
-                                    if (e is WebException && ((WebException)e).Response != null) ((WebException)e).Response.Close();
+                                    (e as WebException)?.Response?.Close();
                                     // On any failure Result is empty and no event is raised.
                                     Result = String.Empty;
                                     return false;

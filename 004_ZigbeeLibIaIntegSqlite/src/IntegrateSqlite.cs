@@ -697,14 +697,7 @@ namespace ZigbeeLib.IaIntegSqlite
             }
             _command = new SQLiteCommand(sql, _connection);
             if (parameters != null && parameters.Length > 0) _command.Parameters.AddRange(parameters);
-            try
-            {
-                result = _command.ExecuteNonQuery();
-            }
-            catch (SQLiteException)
-            {
-                throw;
-            }
+            result = _command.ExecuteNonQuery();
             return result;
         }
 
