@@ -1,5 +1,5 @@
 // STAND-IN: a small replacement for Dominus's central server, for the Dominus integration
-// (002_ZigbeeLibAlneDex). It answers GET <url>/gasstation/csvapi/index/?q=<pcc>;<type>;... on
+// (ZigbeeLib.AlneDex). It answers GET <url>/gasstation/csvapi/index/?q=<pcc>;<type>;... on
 // this machine with the ';'-separated answers the integration parses, and does the work behind
 // them: stores sales and shift closes (in memory, printed on its console), looks chips,
 // employees and users up in dominus-data.txt, keeps receipt and bill formats and printable

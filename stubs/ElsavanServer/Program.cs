@@ -1,5 +1,5 @@
 // STAND-IN: a small SOAP 1.1 server in place of Elsavan's web service (ElsavanWebServices.asmx),
-// for the Elsavan integration (003_ZigbeeLibBelneRo). It answers the operations the integration
+// for the Elsavan integration (ZigbeeLib.BelneRo). It answers the operations the integration
 // calls, in the document/literal form its WCF client reads, and does the work behind them: stores
 // sales (1 stored, 3 already stored, 2 inconsistent) and shift closes (1, 2, 3), looks clients up
 // by chip, plate or account and employees by chip in elsavan-data.txt, and locks a vehicle when its
