@@ -107,7 +107,7 @@ namespace ZigbeeLib.IaIntegSqlite
             try
             {
                 _connection.Open();
-                StartupCreateGasssales();
+                StartupCreateGasSales();
                 StartupCreateCloses();
                 StartupCreateCloseHoses();
                 StartupCreateVehicles();
@@ -369,7 +369,7 @@ namespace ZigbeeLib.IaIntegSqlite
 
         #region "Private methods"
 
-        private bool StartupCreateGasssales()
+        private bool StartupCreateGasSales()
         {
             // id INTEGER PRIMARY KEY makes id the rowid.
             LastQuery = @"CREATE TABLE ia_gassales(
@@ -608,7 +608,7 @@ namespace ZigbeeLib.IaIntegSqlite
         /// Timer callback that purges sales. The loop exits on success or when j reaches 3 in the
         /// catch.
         /// </summary>
-        private void DeleteOldSales(Object i)
+        private void DeleteOldSales(Object state)
         {
             int j;
             for (j = 0; true; j++)
@@ -654,9 +654,7 @@ namespace ZigbeeLib.IaIntegSqlite
                 sales.Add(reader.GetString(0));
             }
             reader.Close();
-            reader = null;
             command.Dispose();
-            command = null;
             return sales;
         }
 
@@ -676,11 +674,8 @@ namespace ZigbeeLib.IaIntegSqlite
         /// </summary>
         private object MD5Encode(string data)
         {
-            byte[] temp;
             MD5 md5 = new MD5CryptoServiceProvider();
-            temp = System.Text.Encoding.Default.GetBytes(data);
-            byte[] bresult = md5.ComputeHash(temp);
-            return BitConverter.ToString(bresult);
+            return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.Default.GetBytes(data)));
 
         }
 
@@ -690,15 +685,13 @@ namespace ZigbeeLib.IaIntegSqlite
         /// </summary>
         private int Execute(String sql, params SQLiteParameter[] parameters)
         {
-            int result = 0;
             if (!(_connection.State == ConnectionState.Open))
             {
                 _connection.Open();
             }
             _command = new SQLiteCommand(sql, _connection);
             if (parameters != null && parameters.Length > 0) _command.Parameters.AddRange(parameters);
-            result = _command.ExecuteNonQuery();
-            return result;
+            return _command.ExecuteNonQuery();
         }
 
         #endregion
