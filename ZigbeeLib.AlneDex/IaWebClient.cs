@@ -31,7 +31,6 @@ namespace ZigbeeLib.AlneDex
                 
 
                 HttpWebRequest request;
-                WebResponseReceivedHandler _webResponseReceived;
                 private string url;
                 private string result;
                 public string Hash = null;
@@ -40,7 +39,6 @@ namespace ZigbeeLib.AlneDex
                 {
                         logger = LogManager.GetLogger("DominusWeb");
                 }
-                [STAThread]
                 public bool Fetch(string url)
                 {
                         if (url.Length <= 7 || url.Substring(0, 7) != "http://")
@@ -99,39 +97,12 @@ namespace ZigbeeLib.AlneDex
                         else
                                 return false;
                 }
-                public event WebResponseReceivedHandler WebResponseReceived
-                {
-                        add
-                        {
-                                // Lock-free add: retry until no other thread replaced the delegate
-                                // between the read and the swap.
-                                WebResponseReceivedHandler wrr = this._webResponseReceived;
-                                WebResponseReceivedHandler prev;
-                                do
-                        {
-                                        prev = wrr;
-                                        WebResponseReceivedHandler comb = (WebResponseReceivedHandler)Delegate.Combine(prev, value);
-                                        wrr = Interlocked.CompareExchange(ref this._webResponseReceived, comb, prev);
-                                } while (wrr != prev);
-                        }
-                        remove
-                        {
-                                // Same retry loop as add, so concurrent removals are not lost.
-                                WebResponseReceivedHandler wrr = this._webResponseReceived;
-                                WebResponseReceivedHandler prev;
-                                do
-                                {
-                                        prev = wrr;
-                                        WebResponseReceivedHandler rem = (WebResponseReceivedHandler)Delegate.Remove(prev, value);
-                                        wrr = Interlocked.CompareExchange(ref this._webResponseReceived, rem, prev);
-                                } while (wrr != prev);
-                        }
-                }
+                public event WebResponseReceivedHandler WebResponseReceived;
                 
                 protected void OnWebResponseReceived(string result)
                 {
-                        if(this._webResponseReceived != null)
-                                this._webResponseReceived(result);
+                        if(this.WebResponseReceived != null)
+                                this.WebResponseReceived(result);
                 }
         }
 }

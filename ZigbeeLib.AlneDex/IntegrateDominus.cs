@@ -249,12 +249,12 @@ namespace ZigbeeLib.AlneDex
             }
             
             //Modificaciones a los datos de respuestas
-            string[] tmp = web.Result.Split(';');
-            if ( tmp[8] == "000000" ) tmp[8] = "1000000";
-            if (tmp[11] == "") tmp[11] = "1";
-            if (tmp[13].Length > 30) tmp[13] = tmp[13].Substring(0, 30);
+            string[] fields = web.Result.Split(';');
+            if ( fields[8] == "000000" ) fields[8] = "1000000";
+            if (fields[11] == "") fields[11] = "1";
+            if (fields[13].Length > 30) fields[13] = fields[13].Substring(0, 30);
 
-            Response = string.Format(";{1};{3};{4};{5};{13};{11};{8};{12};{9};{6};{7};", tmp);
+            Response = string.Format(";{1};{3};{4};{5};{13};{11};{8};{12};{9};{6};{7};", fields);
             logger.Trace(Response);
 
             if (Response.Length > 100)
@@ -262,16 +262,16 @@ namespace ZigbeeLib.AlneDex
                 Response = Response.Substring(0, 95);
             }
 
-            if (tmp[4].Length == 0)
+            if (fields[4].Length == 0)
             {
-                logger.Warn(string.Format("No se encontro registro para el chip {2} en Dominus ", tmp));
+                logger.Warn(string.Format("No se encontro registro para el chip {2} en Dominus ", fields));
                 isFinal = false;
 
                 return true;
             }
             else
             {
-                logger.Info(string.Format("Se valido exitosamente el chip {2} ({4}, placa {3}) en Dominus ", tmp));
+                logger.Info(string.Format("Se valido exitosamente el chip {2} ({4}, placa {3}) en Dominus ", fields));
                 return true;
             }
         }
@@ -300,26 +300,26 @@ namespace ZigbeeLib.AlneDex
             }
 
             //Modificaciones a los datos de respuestas
-            string[] tmp = web.Result.Split(';');
-            if (tmp[8] == "000000") tmp[8] = "1000000";
-            if (tmp[11] == "") tmp[11] = "1";
-            if (tmp[13].Length > 30) tmp[13] = tmp[13].Substring(0, 30);
+            string[] fields = web.Result.Split(';');
+            if (fields[8] == "000000") fields[8] = "1000000";
+            if (fields[11] == "") fields[11] = "1";
+            if (fields[13].Length > 30) fields[13] = fields[13].Substring(0, 30);
 
-            Response = string.Format(";{1};{4};{5};", tmp);
+            Response = string.Format(";{1};{4};{5};", fields);
 
             if (Response.Length > 100)
             {
                 Response = Response.Substring(0, 95);
             }
 
-            if (tmp[4].Length == 0)
+            if (fields[4].Length == 0)
             {     
-                logger.Warn(string.Format("No se encontro registro para el chip {2} en Dominus ", tmp));
+                logger.Warn(string.Format("No se encontro registro para el chip {2} en Dominus ", fields));
                 return true;
             }
             else
             {
-                logger.Info(string.Format("Se valido exitosamente el chip {2} ({4} {5}) en Dominus ", tmp));                             
+                logger.Info(string.Format("Se valido exitosamente el chip {2} ({4} {5}) en Dominus ", fields));                             
                 return true;
             }
         }
@@ -492,8 +492,8 @@ namespace ZigbeeLib.AlneDex
             }
 
 
-            string str = string.Format("{4};{5};{6};{7};{8};{9};{10}", dats);
-            _close_hoses[pcc].Add(str);
+            string hose = string.Format("{4};{5};{6};{7};{8};{9};{10}", dats);
+            _close_hoses[pcc].Add(hose);
             Response = ";CI;ACK0;" + dats[11];
 
             logger.Info("Cierre parcial en {0} para la manguera {1} cara {2}. Esperando cirre final en {3}", pcc, dats[5], dats[4], this.Name);
@@ -527,17 +527,17 @@ namespace ZigbeeLib.AlneDex
             logger.Trace(frame);
 
             string[] dats = (pcc + frame).Split(';');
-            string tmp = string.Format(pcc + ";CI;{2};{3};{6};{5};", dats);
-            tmp += string.Join(";", _close_hoses[pcc].ToArray());
-            tmp += ";" + dats[4];
-            tmp += (validator.ContainsErrors) ? ";CE;" : ";NE;";
-            tmp += dats[9] + ";"; 
+            string closeFrame = string.Format(pcc + ";CI;{2};{3};{6};{5};", dats);
+            closeFrame += string.Join(";", _close_hoses[pcc].ToArray());
+            closeFrame += ";" + dats[4];
+            closeFrame += (validator.ContainsErrors) ? ";CE;" : ";NE;";
+            closeFrame += dats[9] + ";"; 
 
             _close_hoses.Remove(pcc);
-            this.LastQuery = this.DominusUrl + "/gasstation/csvapi/index/?q=" + encrypt(tmp);
+            this.LastQuery = this.DominusUrl + "/gasstation/csvapi/index/?q=" + encrypt(closeFrame);
 
             if ( ! _disable_crypto )
-                web.Hash = HashPassword(tmp);
+                web.Hash = HashPassword(closeFrame);
 
             logger.Trace("Cierre final: " + this.LastQuery );
 
@@ -594,21 +594,21 @@ namespace ZigbeeLib.AlneDex
                 return true;
 
             #region Controlamos la frecuencia de envio de los estados
-            string Timeframe = pcc + frame.Substring(0, 7);
+            string statusKey = pcc + frame.Substring(0, 7);
 
-            if ( ! last_sent_status.ContainsKey(Timeframe ) )
+            if ( ! last_sent_status.ContainsKey(statusKey ) )
             {
-                last_sent_status.Add(Timeframe, DateTime.Now );
+                last_sent_status.Add(statusKey, DateTime.Now );
             }
             else
             {
-                if (DateTime.Now.Subtract(last_sent_status[Timeframe] ).TotalHours < 1)
+                if (DateTime.Now.Subtract(last_sent_status[statusKey] ).TotalHours < 1)
                 {
                     return true;
                 }
                 else
                 {
-                    last_sent_status[Timeframe] = DateTime.Now;
+                    last_sent_status[statusKey] = DateTime.Now;
                 }
             }
             #endregion
@@ -735,7 +735,6 @@ namespace ZigbeeLib.AlneDex
             byte[] keyArray = Encoding.ASCII.GetBytes("REPLACE_WITH_24BYTE_KEY!");
             byte[] ivArray  = Encoding.ASCII.GetBytes("CHANGEIV" );
             byte[] toEncryptArray = Encoding.ASCII.GetBytes(str);
-            byte[] resultArray = new byte[0];
 
             TripleDES tdes  = TripleDES.Create();
 
@@ -745,7 +744,7 @@ namespace ZigbeeLib.AlneDex
             tdes.Padding = PaddingMode.Zeros;
             ICryptoTransform cTransform = tdes.CreateEncryptor();
 
-            resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
 
             return System.Convert.ToBase64String(resultArray);
         }
@@ -760,10 +759,9 @@ namespace ZigbeeLib.AlneDex
             string salt = "REPLACE_WITH_SALT";
             SHA1 sha1 = SHA1.Create();
             ASCIIEncoding encoding = new ASCIIEncoding();
-            byte[] stream = null;
             StringBuilder sb = new StringBuilder();
-            stream = sha1.ComputeHash( encoding.GetBytes(salt + password) );
-            for (int i = 0; i < stream.Length; i++) sb.AppendFormat("{0:x2}", stream[i]);
+            byte[] hash = sha1.ComputeHash( encoding.GetBytes(salt + password) );
+            for (int i = 0; i < hash.Length; i++) sb.AppendFormat("{0:x2}", hash[i]);
             return sb.ToString();
         }
         #endregion
@@ -936,16 +934,16 @@ namespace ZigbeeLib.AlneDex
                 string[] resp = web.Result.Split(';');
                 for (int i = 0; i < resp.Length; i++)
                 {
-                    string cad = resp[i];
-                    if (cad.Length < 2) continue;
-                    switch (cad.Substring(0, 2))
+                    string piece = resp[i];
+                    if (piece.Length < 2) continue;
+                    switch (piece.Substring(0, 2))
                     {
                         case "3B":
                         case "3D":
                         case "3E":
                         case "01":
                         case "07":
-                            parametros.Add(cad.Substring(0, 2), cad.Substring(2));
+                            parametros.Add(piece.Substring(0, 2), piece.Substring(2));
                             break;
                     }
                 }
@@ -1005,9 +1003,9 @@ namespace ZigbeeLib.AlneDex
                 return false;
             }
 
-            string[] pcci = parameters["pccs"].Split(';');
+            string[] pccs = parameters["pccs"].Split(';');
             LastQuery = this.DominusUrl + "/gasstation/csvapi/index/?q=" + 
-                        pcci[0] + ";TK;" + parameters["pccs"];
+                        pccs[0] + ";TK;" + parameters["pccs"];
 
             logger.Debug("Buscando tareas programadas en el servidor: " + LastQuery);
             if (!web.Fetch(LastQuery))
@@ -1046,7 +1044,7 @@ namespace ZigbeeLib.AlneDex
                 Minute= Convert.ToInt32(web.Result.Substring(10, 2));
                 Second= Convert.ToInt32(web.Result.Substring(12, 2));
 
-                DateTime Governor = Convert.ToDateTime(Year + "-" + Month + "-" + Day + " " + Hour + ":" + Minute + ":" + Second);
+                DateTime serverTime = Convert.ToDateTime(Year + "-" + Month + "-" + Day + " " + Hour + ":" + Minute + ":" + Second);
 
                 if (web.Result.Length == 0 || web.Result == "" || web.Result == null || web.Result.Length != 14 || Year < 2013 || Year > 2079)
                 {
