@@ -181,8 +181,7 @@ namespace ZigbeeLib.BelneRo
             // case.
             ValidateSale(data);
 
-            var tramaVenta = data;
-            var datosVenta = tramaVenta.Split(';');
+            var datosVenta = data.Split(';');
 
             // A frame dated "20000000000000" is acknowledged and marked final without being sent.
             if (datosVenta[2] == "20000000000000")
@@ -208,17 +207,17 @@ namespace ZigbeeLib.BelneRo
                 datosVenta[20] = datosVenta[20] == "" ? "0" : datosVenta[20];
                 datosVenta[20] = datosVenta[20] == "__________" ? "0" : datosVenta[20];
                 logger.Trace(string.Format("Enviando a Elsavan los parametros: " + pcc + "," +
-                Strl2DateTime(datosVenta[2]) + ",{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{16},{17},0,{18},{20}", datosVenta));
+                FrameDateToString(datosVenta[2]) + ",{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{16},{17},0,{18},{20}", datosVenta));
 
-                var codeRespose = client.AgregarVentaPorSurtidor(pcc, Strl2DateTime(datosVenta[2]), datosVenta[3], datosVenta[4], datosVenta[5], datosVenta[6], datosVenta[7], datosVenta[8],
+                var codeResponse = client.AgregarVentaPorSurtidor(pcc, FrameDateToString(datosVenta[2]), datosVenta[3], datosVenta[4], datosVenta[5], datosVenta[6], datosVenta[7], datosVenta[8],
                     datosVenta[9], datosVenta[10], datosVenta[11], datosVenta[12], datosVenta[13], datosVenta[16], datosVenta[17], "0", datosVenta[18],
                     datosVenta[20]);
 
                 // A code of 0 is treated as an empty reply and a failure. Code 1 is accepted, code
                 // 3 is a duplicate (NACK ";02"), and 2 or any unknown code is NACK ";03".
-                if (codeRespose != 0)
+                if (codeResponse != 0)
                 {
-                    switch (codeRespose)
+                    switch (codeResponse)
                     {
                         case 1:
                             Response = ";ACK0;" + datosVenta[3];
@@ -231,7 +230,7 @@ namespace ZigbeeLib.BelneRo
                         case 2:
                         default:
                             Response = ";NACK;" + datosVenta[3] + ";03";
-                            logger.Warn(string.Format("Venta recibida en el {0} con recibo {1}, factura {2} no puede ser registrada en  {3} por inconsistencias: {4}", pcc, datosVenta[3], datosVenta[17], Name, ErrorCodeToDescription(codeRespose)));
+                            logger.Warn(string.Format("Venta recibida en el {0} con recibo {1}, factura {2} no puede ser registrada en  {3} por inconsistencias: {4}", pcc, datosVenta[3], datosVenta[17], Name, ErrorCodeToDescription(codeResponse)));
                             break;//2 o Valor desconocido
 
                     }
@@ -258,7 +257,7 @@ namespace ZigbeeLib.BelneRo
         /// and second (2 each). Bad digits or out-of-range parts throw. ToString() formats the
         /// result with the current culture.
         /// </summary>
-        private string Strl2DateTime(string str)
+        private string FrameDateToString(string str)
         {
             var fecha = new DateTime(int.Parse(str.Substring(0, 4)), int.Parse(str.Substring(4, 2)),
                     int.Parse(str.Substring(6, 2)), int.Parse(str.Substring(8, 2)), int.Parse(str.Substring(10, 2)),
@@ -268,8 +267,7 @@ namespace ZigbeeLib.BelneRo
 
         public bool ValidateSale(string data)
         {
-            var tramaVenta = data;
-            var datosVenta = tramaVenta.Split(';');
+            var datosVenta = data.Split(';');
 
             string recibo = datosVenta[3];
             Response = ";NACK;" + recibo + ";03";
@@ -292,7 +290,7 @@ namespace ZigbeeLib.BelneRo
             //Validar recibo
             if (datosVenta[3].Length == 0 || datosVenta[17].Length == 0)
             {
-                throw new ZigbeeLib.Exceptions.InconsistentDataException(string.Format("Venta sin recibo ni factura"));
+                throw new ZigbeeLib.Exceptions.InconsistentDataException("Venta sin recibo ni factura");
             }
 
             //Validar ppu, volumen y total
@@ -304,13 +302,13 @@ namespace ZigbeeLib.BelneRo
             var total = 0;
             if (!int.TryParse(datosVenta[7], out ppu) || !int.TryParse(datosVenta[8], out volumen) || !int.TryParse(datosVenta[9], out total))
             {
-                throw new ZigbeeLib.Exceptions.InconsistentDataException(string.Format("Valores de ppu, volumen o total invalidos"));
+                throw new ZigbeeLib.Exceptions.InconsistentDataException("Valores de ppu, volumen o total invalidos");
             }
 
             //valida ppu*volumen = total  
             if ((long)ppu * volumen < (long)total * 950 || (long)ppu * volumen > (long)total * 1050)
             {
-                throw new ZigbeeLib.Exceptions.InconsistentDataException(string.Format("PPU * Vol != Total"));
+                throw new ZigbeeLib.Exceptions.InconsistentDataException("PPU * Vol != Total");
             }
 
             return true;
@@ -333,8 +331,7 @@ namespace ZigbeeLib.BelneRo
 
         private bool ProcessCloseHose(string pcc, string frame)
         {
-            var tramaCierre = frame;
-            var datosCierre = tramaCierre.Split(';');
+            var datosCierre = frame.Split(';');
             Response = ";CI;ACK0;";
 
             if (datosCierre[2] == "20000000000000" || datosCierre[3] == "20000000000000")
@@ -348,7 +345,7 @@ namespace ZigbeeLib.BelneRo
                 _close_hoses.Add(pcc, new List<string>());
                 _hose_keys.Add(pcc, new List<string>());
                 _close_dates.Add(pcc, datosCierre[2]);
-                _hose_tries.Add(pcc, new Dictionary<string, int>()); ;
+                _hose_tries.Add(pcc, new Dictionary<string, int>());
             }
 
             // The hose identity is pcc followed by the face (field 4) and the hose (field 5), with
@@ -517,8 +514,7 @@ namespace ZigbeeLib.BelneRo
             logger.Trace("Se recibio el cierre final {0} en {1}", frame, Name);
             // The pcc is prefixed to the frame, so the field indexes used here are those of the
             // combined string.
-            var tramaCierre = pcc + frame;
-            var datosCierre = tramaCierre.Split(';');
+            var datosCierre = (pcc + frame).Split(';');
             Response = ";CI;NACK;03";
 
             if (datosCierre[2] == "20000000000000" || datosCierre[3] == "20000000000000")
@@ -631,15 +627,14 @@ namespace ZigbeeLib.BelneRo
         }
         #endregion
 
-        #region Concilicion
+        #region Conciliacion
 
         private bool ProcessValidationClient(string pcc, string data)
         {
             // An empty VM frame is ignored and leaves Response empty.
             if (data == ";VM;;;0;") return true;
             // Underscores are stripped from every field before splitting.
-            var tramaCierre = data.Replace("_", String.Empty);
-            var datosEnviados = tramaCierre.Split(';');
+            var datosEnviados = data.Replace("_", String.Empty).Split(';');
             var datosRecibidos = string.Empty;
 
             // The lookup type depends on the frame. VA uses type 1 with fields 2 and 4. VM uses
@@ -815,8 +810,7 @@ namespace ZigbeeLib.BelneRo
         /// </summary>
         private bool ProcessValidationEmployee(string pcc, string data)
         {
-            var tramaCierre = data;
-            var datosEnviados = tramaCierre.Split(';');
+            var datosEnviados = data.Split(';');
             logger.Trace("Validando  Empleado en Elsavan: ;{0}{1}", pcc, data);
             logger.Trace("Enviando a Elsavan: {0},{1},{2}", pcc, 1, datosEnviados[2]);
 
@@ -851,8 +845,7 @@ namespace ZigbeeLib.BelneRo
         private bool ProcessCancelValidation(string pcc, string data)
         {
             var datosRecibidos = string.Empty;
-            var tramaCierre = data.Replace("_", String.Empty);
-            var datosEnviados = tramaCierre.Split(';');
+            var datosEnviados = data.Replace("_", String.Empty).Split(';');
             // The plate is field 4, after underscores are removed.
             if (datosEnviados.Length < 5)
             {
