@@ -57,7 +57,7 @@ namespace ZigbeeLib
             {
                 ProcessWebRequest web = new ProcessWebRequest(this);
                 webServer.CommandRequestReceivedEvent += web.Execute;
-                PackageProcessed += web.ProcessPacakage;
+                PackageProcessed += web.ProcessPackage;
             }
 
             if (!Port.IsOpen) Port.Open();

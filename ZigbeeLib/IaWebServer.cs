@@ -39,11 +39,11 @@ namespace ZigbeeLib
 
 
                 //start handling connections off of a separate thread so ZigBee traffic isn't impeded.
-                var playerListenThread = new System.Threading.Thread(StartListen)
+                var listenThread = new System.Threading.Thread(StartListen)
                 {
                     IsBackground = true
                 };
-                playerListenThread.Start();
+                listenThread.Start();
 
             }
             catch (SocketException)

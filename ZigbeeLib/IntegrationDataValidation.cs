@@ -188,8 +188,8 @@ namespace ZigbeeLib
 
                 var gal = (Double.Parse(data[8]) - Double.Parse(data[7])) / 1000;//Galones=differencia de volumen en mililitros sobre 1000 por 3.78 o directo a Lts dividido 1000                
                 var cash = (Double.Parse(data[10]) - Double.Parse(data[9]));
-                var cashmin = Double.Parse(data[13]) * 0.95;  //Ppu de cada cierre
-                var cashmax = Double.Parse(data[13]) * 1.05;  //Ppu de cada cierre
+                var ppuMin = Double.Parse(data[13]) * 0.95;  //Ppu de cada cierre
+                var ppuMax = Double.Parse(data[13]) * 1.05;  //Ppu de cada cierre
 
                 #region Corregir el desborde de cada totalizador
                 if (cash < 0)
@@ -223,8 +223,8 @@ namespace ZigbeeLib
 
                 if (cash > 1000 && gal > 1)
                 {
-                    if (cash / gal < cashmin ||
-                        cash / gal > cashmax)//Validar el ordenamiento de los registros del cierre parcial
+                    if (cash / gal < ppuMin ||
+                        cash / gal > ppuMax)//Validar el ordenamiento de los registros del cierre parcial
                     {
                         logger.Error("Valor de PPU o error de ordenamiento en cierre parcial del {0}", pcc);
                         return false;
@@ -259,10 +259,10 @@ namespace ZigbeeLib
         /// <returns></returns>
         public bool ValidateCloseEnd(string pcc, string frame)
         {
-            var data2 = (pcc + frame).Split(';');
+            var fields = (pcc + frame).Split(';');
             Ignore = false;
 
-            if (data2[2] == "20000000000000" || data2[3] == "20000000000000")
+            if (fields[2] == "20000000000000" || fields[3] == "20000000000000")
             {
                 Response = ";CI;ACK0;";
                 logger.Warn("Cirre final con año 20000000000000. Se descarta en {0}",_name);
@@ -280,34 +280,34 @@ namespace ZigbeeLib
                     logger.Error("Cierre final recibido sin haber recibido los cierres parciales. Se aborta el envio");
                     return false;
                 }
-                if (data2.Length < 7)
+                if (fields.Length < 7)
                 {
-                    logger.Error("Numero de datos erroneo ({0}) para el cierre final en {1}. Se aborta el envio", data2.Length, _name);
+                    logger.Error("Numero de datos erroneo ({0}) para el cierre final en {1}. Se aborta el envio", fields.Length, _name);
                     final_key_error = true;
                 }
-                if (data2[2].Length != 14 || data2[3].Length != 14)
+                if (fields[2].Length != 14 || fields[3].Length != 14)
                 {
-                    logger.Error("Fecha erronea ({0} - {1}) descubierta en {2} para el cierre final. Se reinicia el envio", data2[2], data2[3], _name);
+                    logger.Error("Fecha erronea ({0} - {1}) descubierta en {2} para el cierre final. Se reinicia el envio", fields[2], fields[3], _name);
                     final_key_error = true;
                 }
-                if (data2.Length >= 7 && Int32.Parse(data2[4]) > 255)
+                if (fields.Length >= 7 && Int32.Parse(fields[4]) > 255)
                 {
-                    logger.Error("Consecutivo erroreo ({0}) descubierto en {1} para el cierre final. Se reinicia el envio", data2[4], _name);
+                    logger.Error("Consecutivo erroreo ({0}) descubierto en {1} para el cierre final. Se reinicia el envio", fields[4], _name);
                     final_key_error = true;
                 }
-                if (data2.Length >= 7 && Int32.Parse(data2[6]) == 0)
+                if (fields.Length >= 7 && Int32.Parse(fields[6]) == 0)
                 {
-                    logger.Error("Numero erroneo de mangueras ({0}) descubierto en {1} para el cierre final. Se aborta el envio", data2[6], _name);
+                    logger.Error("Numero erroneo de mangueras ({0}) descubierto en {1} para el cierre final. Se aborta el envio", fields[6], _name);
                     final_key_error = true;
                 }
-                if (data2.Length >= 7 && Int32.Parse(data2[6]) != HoseKeys[pcc].Count)
+                if (fields.Length >= 7 && Int32.Parse(fields[6]) != HoseKeys[pcc].Count)
                 {
-                    logger.Error("Se esperaban {0} mangueras y se recibieron {1}. Se aborta el envio", data2[6], HoseKeys[pcc].Count);
+                    logger.Error("Se esperaban {0} mangueras y se recibieron {1}. Se aborta el envio", fields[6], HoseKeys[pcc].Count);
                     final_key_error = true;
                 }
-                if (data2[2] != CloseDates[pcc])
+                if (fields[2] != CloseDates[pcc])
                 {
-                    logger.Error("Manguera de otro cierre en {0} para {3}. Recibida: {1}. Esperada: {2}", _name, data2[2], CloseDates[pcc],pcc);
+                    logger.Error("Manguera de otro cierre en {0} para {3}. Recibida: {1}. Esperada: {2}", _name, fields[2], CloseDates[pcc],pcc);
                     final_key_error = true;
                 }
             }
@@ -339,12 +339,12 @@ namespace ZigbeeLib
         public bool ValidateSale(string data)
         {
 
-            var data2 = data.Split(';');
-            var receipt = data2[3] + data2[17];
+            var fields = data.Split(';');
+            var receipt = fields[3] + fields[17];
 
             Ignore = false;
 
-            if(data2[2] == "20000000000000")
+            if(fields[2] == "20000000000000")
             {
                 Response = ";ACK0;" + receipt;
                 logger.Trace("Venta con anyo 20000000000000 en {0}. Ignorando",_name);
@@ -352,7 +352,7 @@ namespace ZigbeeLib
                 return true;
             }
 
-            if (data2[19] == "1")//Reenvio
+            if (fields[19] == "1")//Reenvio
             {
                 logger.Warn("Paquete reenviado. No se valida en " + _name);
                 Response = ";ACK0;" + receipt;
@@ -361,18 +361,18 @@ namespace ZigbeeLib
             //Cualquier cosa errada mandar negativo
             Response = ";NACK;" + receipt + ";03";
 
-            if (data2[2].Length < 14)
+            if (fields[2].Length < 14)
             {
-                logger.Error("Venta con fecha invalida {0}, recibo #{1}", data2[2],receipt);
+                logger.Error("Venta con fecha invalida {0}, recibo #{1}", fields[2],receipt);
                 return false;
             }
-            if (Int32.Parse(data2[2].Substring(0, 4)) < 2012 || Int32.Parse(data2[2].Substring(4, 2)) > 12 || Int32.Parse(data2[2].Substring(6, 2)) > 31)
+            if (Int32.Parse(fields[2].Substring(0, 4)) < 2012 || Int32.Parse(fields[2].Substring(4, 2)) > 12 || Int32.Parse(fields[2].Substring(6, 2)) > 31)
             {
-                logger.Error("Venta con fecha invalida {0}, recibo #{1}", data2[2], receipt);
+                logger.Error("Venta con fecha invalida {0}, recibo #{1}", fields[2], receipt);
                 return false;
             }
 
-            if(data2[3].Length == 0 || data2[17].Length == 0)
+            if(fields[3].Length == 0 || fields[17].Length == 0)
             {
                 logger.Error("Venta sin recibo ni factura");
                 return false;
@@ -381,7 +381,7 @@ namespace ZigbeeLib
             int _ppu = 0;
             int _vol = 0;
             int _tot = 0;
-            if (!Int32.TryParse(data2[7], out _ppu) || !Int32.TryParse(data2[8], out _vol) || !Int32.TryParse(data2[9], out _tot))
+            if (!Int32.TryParse(fields[7], out _ppu) || !Int32.TryParse(fields[8], out _vol) || !Int32.TryParse(fields[9], out _tot))
             {
                 logger.Error("Valores de ppu, volumen o total invalidos");
                 return false;

@@ -14,7 +14,7 @@ namespace ZigbeeLib
 
         Logger logger;
 
-        BackgroundWorker backgroundWorker1 = null;
+        BackgroundWorker receiptWorker = null;
 
         Dictionary<string, string> Parameters;
 
@@ -33,7 +33,7 @@ namespace ZigbeeLib
 
         private bool IsManual = false;
 
-        private IaController g;
+        private IaController controller;
 
         /// <summary>
         /// La ultima descarga de formato, que espera su confirmacion
@@ -44,11 +44,11 @@ namespace ZigbeeLib
         {
             private get
             {
-                return this.g;
+                return this.controller;
             }
             set
             {
-                this.g = value;
+                this.controller = value;
             }
         }
 
@@ -399,32 +399,32 @@ namespace ZigbeeLib
                     }
                     this.Parameters = parameters;
 
-                    if (this.backgroundWorker1 == null)
+                    if (this.receiptWorker == null)
                     {
-                        this.backgroundWorker1 = new BackgroundWorker();
-                        this.backgroundWorker1.WorkerReportsProgress = true;
-                        this.backgroundWorker1.WorkerSupportsCancellation = true;
-                        this.backgroundWorker1.DoWork += new DoWorkEventHandler(this.backgroundWorker1_DoWork);
-                        this.backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
-                        this.backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+                        this.receiptWorker = new BackgroundWorker();
+                        this.receiptWorker.WorkerReportsProgress = true;
+                        this.receiptWorker.WorkerSupportsCancellation = true;
+                        this.receiptWorker.DoWork += new DoWorkEventHandler(this.receiptWorker_DoWork);
+                        this.receiptWorker.ProgressChanged += new ProgressChangedEventHandler(this.receiptWorker_ProgressChanged);
+                        this.receiptWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.receiptWorker_RunWorkerCompleted);
                     }
 
-                    if (!this.backgroundWorker1.IsBusy) this.backgroundWorker1.RunWorkerAsync();
+                    if (!this.receiptWorker.IsBusy) this.receiptWorker.RunWorkerAsync();
 
                     return;
 
                 case "cancel_receipt":
-                    if (this.backgroundWorker1 != null)
+                    if (this.receiptWorker != null)
                     {
                         this.logger.Warn("Cancelando el Envio de Recibos...");
-                        this.backgroundWorker1.CancelAsync();
-                        this.backgroundWorker1.Dispose();
+                        this.receiptWorker.CancelAsync();
+                        this.receiptWorker.Dispose();
                     }
                     return;
 
                 case "status_receipt":
-                    if (this.backgroundWorker1 != null)
-                        if (!this.backgroundWorker1.IsBusy)
+                    if (this.receiptWorker != null)
+                        if (!this.receiptWorker.IsBusy)
                             this.Controller.WebServer.ClientAnswer("stop", true, new Dictionary<string, string>());
                     return;
 
@@ -522,17 +522,17 @@ namespace ZigbeeLib
             }
         }
 
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void receiptWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             this.ProgramReceipt(this.Parameters);
         }
 
-        private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void receiptWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             this.Controller.WebServer.ClientAnswer(e.UserState.ToString(), false, new Dictionary<string, string>() { { "statusReceipt", e.ProgressPercentage.ToString() } });
         }
 
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void receiptWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Without a transmission (no PCC, or no format from the integrations) the error
             // answer of ProgramReceipt stays.
@@ -606,7 +606,7 @@ namespace ZigbeeLib
                 try
                 {
                     this.zTransmit = new ZigbeeTransmit(parameters["pcc"], this.Controller.Port);
-                    this.zTransmit.worker(this.backgroundWorker1);
+                    this.zTransmit.worker(this.receiptWorker);
                     this.logger.Trace("Iniciando la transmision del formato al panel. Esto puede bloquear la interfaz");
                     this.zTransmit.TransmitReceipt(parameters[format], format != "factura");
                     this.Controller.WebServer.ClientAnswer(this.zTransmit.message, this.zTransmit.error);
@@ -775,18 +775,18 @@ namespace ZigbeeLib
             }
             catch (Exception e)
             {
-                string d = "";
+                string saleFields = "";
                
                 foreach (KeyValuePair<string, string> row in parameters)
                 {
-                    d += String.Format("{0}: {1}, ", row.Key, row.Value);
+                    saleFields += String.Format("{0}: {1}, ", row.Key, row.Value);
                 }
 
                 this.logger.Error("Ocurrio un error al intentar reimprimir una venta. Verificar que la plantilla no este vacia. Mas informacion en la bitacora");
-                this.Controller.WebServer.ClientAnswer(String.Format("Ocurrio un error al intentar reimprimir la venta. Verificar que la plantilla no este vacia. Mas informacion en la bitacora"), true);
+                this.Controller.WebServer.ClientAnswer("Ocurrio un error al intentar reimprimir la venta. Verificar que la plantilla no este vacia. Mas informacion en la bitacora", true);
 
                 this.logger.Trace(e.Message);
-                this.logger.Trace(d);
+                this.logger.Trace(saleFields);
                 
                 return false;
             }
@@ -817,12 +817,12 @@ namespace ZigbeeLib
 
         }
 
-        public void ProcessPacakage(object sender, PccPackage pccP)
+        public void ProcessPackage(object sender, PccPackage package)
         {
-            this.pcc = pccP.Pcc;
+            this.pcc = package.Pcc;
             this.action = "";
 
-            string frame = pccP.FrameToString();
+            string frame = package.FrameToString();
 
             if (frame.IndexOf("CR;") > 0 || frame.IndexOf("IN;") > 0)
             {
@@ -886,11 +886,11 @@ namespace ZigbeeLib
                     {
                         if (frame.IndexOf(";CR;ACK") > -1)
                         {
-                            data.Add("pcc", pccP.Pcc);
+                            data.Add("pcc", package.Pcc);
                         }
                         else if (frame.IndexOf(";CR;NACK") > -1)
                         {
-                            data.Add("pcc", pccP.Pcc);
+                            data.Add("pcc", package.Pcc);
                             msgbitacora = "Error procesando comando";
                             iserror = true;
                         }
@@ -898,12 +898,12 @@ namespace ZigbeeLib
 
                     // La interfaz reconoce la respuesta por su comando: "GetPrice ..." si se proceso,
                     // "... get_price ..." si no
-                    data["pcc"] = pccP.Pcc;
-                    msgbitacora = iserror ? String.Format("{0}: comando {1} en el {2}", msgbitacora, this.command, pccP.Pcc)
-                                          : String.Format("{0} {1}: {2}", PascalCase(this.command), pccP.Pcc, msgbitacora);
+                    data["pcc"] = package.Pcc;
+                    msgbitacora = iserror ? String.Format("{0}: comando {1} en el {2}", msgbitacora, this.command, package.Pcc)
+                                          : String.Format("{0} {1}: {2}", PascalCase(this.command), package.Pcc, msgbitacora);
 
                     if (this.IsManual)
-                        this.Controller.WebServer.ClientAnswer(msgbitacora + "\r\nRespuesta del Panel: " + pccP.ToString(), iserror, data);
+                        this.Controller.WebServer.ClientAnswer(msgbitacora + "\r\nRespuesta del Panel: " + package.ToString(), iserror, data);
                     else
                         this.Controller.WebServer.ClientAnswer(msgbitacora, iserror, data);
 
