@@ -31,15 +31,14 @@ namespace CalnoVio.Gui {
         // create hash from pass
         public static string HashPassword(string password)
         {
-            string comPass = "<PASSWORD_SALT>";
+            string salt = "<PASSWORD_SALT>";
 
             SHA1 sha1 = SHA1.Create();
             ASCIIEncoding encoding = new ASCIIEncoding();
 
-            byte[] stream = null;
             StringBuilder sb = new StringBuilder();
-            stream = sha1.ComputeHash(encoding.GetBytes(comPass + password));
-            for (int i = 0; i < stream.Length; i++) sb.AppendFormat("{0:x2}", stream[i]);
+            byte[] hash = sha1.ComputeHash(encoding.GetBytes(salt + password));
+            for (int i = 0; i < hash.Length; i++) sb.AppendFormat("{0:x2}", hash[i]);
             return sb.ToString();
         }
 

@@ -278,10 +278,10 @@ namespace CalnoVio.Gui
 
             if (request.IndexOf(Environment.NewLine) > 0)
             {
-                string[] split2 = request.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-                foreach (string req in split2)
+                string[] lines = request.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                foreach (string line in lines)
                 {
-                    LogReceived(sender, req);
+                    LogReceived(sender, line);
                 }
                 return;
             }

@@ -27,8 +27,7 @@ namespace CalnoVio.Gui {
         #region [         Public Methods       ]
 
         public virtual bool AvailableFor(string profile) {
-            string t = profile;
-            switch (t) {
+            switch (profile) {
                 case "all":
                     return false;
                 default:

@@ -219,9 +219,9 @@ namespace CalnoVio.Gui.ConfigForms
 		    confBitArray[14] = checkControls[9];
 		    confBitArray[15] = checkControls[8];
 
-		    for(int kk=0; kk < 16; kk++)
+		    for(int bit=0; bit < 16; bit++)
 		    {
-		        if (confBitArray[kk])
+		        if (confBitArray[bit])
 		            configuration += "1";
 		        else
 		            configuration += "0";

@@ -226,7 +226,7 @@ namespace CalnoVio.Gui.ConfigForms
                     return true;
             }
             return false;
-        }//FIn AvavilableFor 
+        }//Fin AvailableFor 
         #endregion
 
         #region Metodos Asignacion Resultados y funcionalidades de Envio de Comandos y Asignacion Datos de Salida

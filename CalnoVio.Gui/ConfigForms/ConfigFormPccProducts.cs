@@ -101,8 +101,8 @@ namespace CalnoVio.Gui.ConfigForms
         private void loadProducts(char[] p, int faces, int hoses)
         {
             int index = 0;
-            int ind = 0;
-            int ind2 = 0;
+            int row = 0;
+            int hoseInFace = 0;
 
             if (p.Length > 0 && p[0].ToString() != "M")
             {
@@ -110,20 +110,20 @@ namespace CalnoVio.Gui.ConfigForms
                 // exception is swallowed, and rows not yet reached keep no product.
                 try
                 {
-                    for (int ii = 0; ii < faces; ii++)
+                    for (int face = 0; face < faces; face++)
                     {
                         for (int i = 0; i < hoses; i++)
                         {
-                            if (ind2 < hoses)
-                                dGProdxHosexFace.Rows[ind].Cells["Productos"].Value = GetProductName(p[index].ToString());
-                            ind2++;
+                            if (hoseInFace < hoses)
+                                dGProdxHosexFace.Rows[row].Cells["Productos"].Value = GetProductName(p[index].ToString());
+                            hoseInFace++;
                             index++;
-                            ind++;
+                            row++;
                         }
 
                         // Skips the unused hose slots so the next face starts at a multiple of 4.
                         index = index + (4 - hoses);
-                        ind2 = 0;
+                        hoseInFace = 0;
                     }
                 }
                 catch (Exception)
@@ -134,18 +134,18 @@ namespace CalnoVio.Gui.ConfigForms
             {
                 // With a leading "M", codes are packed with no padding and start after the marker,
                 // hence index + 1. An empty string also lands here and leaves every row blank.
-                for (int ii = 0; ii < faces; ii++)
+                for (int face = 0; face < faces; face++)
                 {
                     for (int i = 0; i < hoses; i++)
                     {
-                        dGProdxHosexFace.Rows[ind].Cells["Productos"].Value = "";
+                        dGProdxHosexFace.Rows[row].Cells["Productos"].Value = "";
                         if (p.Length != 0 && (index + 1) < p.Length)
                         {
-                            dGProdxHosexFace.Rows[ind].Cells["Productos"].Value = GetProductName(p[index + 1].ToString());
+                            dGProdxHosexFace.Rows[row].Cells["Productos"].Value = GetProductName(p[index + 1].ToString());
                         }
 
                         index++;
-                        ind++;
+                        row++;
                     }
                 }
             }

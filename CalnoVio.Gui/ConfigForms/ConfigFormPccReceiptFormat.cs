@@ -465,22 +465,22 @@ namespace CalnoVio.Gui.ConfigForms
         {
             if (isValidPcc(this.txtPanel.Text, this.txtMessageVisor))
             {
-                string typeRecipt;
+                string typeReceipt;
                 if (!rdbBill.Checked)
                 {
                     type = "Recibo";
-                    typeRecipt = "R";
+                    typeReceipt = "R";
                 }
                 else
                 {
                     type = "Factura";
-                    typeRecipt = "B";
+                    typeReceipt = "B";
                 }
                 this.commandTimerStatus = "download_receipt";
                 this.client.Clear();
                 this.client.Add("command", commandTimerStatus);
                 this.client.Add("pcc", txtPanel.Text);
-                this.client.Add("type", typeRecipt);
+                this.client.Add("type", typeReceipt);
                 this.client.Add("username", this.frmStart.User);
                 this.client.Add("password", this.frmStart.Password);
                 showMessageVisor(this.txtPanel.Text, "Descargando y enviando formato", this.txtMessageVisor, "PROC", this.pictureStatusButton);

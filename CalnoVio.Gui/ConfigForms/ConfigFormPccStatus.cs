@@ -40,7 +40,7 @@ namespace CalnoVio.Gui.ConfigForms
             btn.Padding = new Padding(0, 2, 0, 2);
             client.ResponseRecived += new WebClient.ResponseRecivedEventHandler(client_ResponseRecived);
             // Keeps this page's controller entry in step with the controller chosen elsewhere.
-            FrmStart.PccChangedEvent += new FrmStart.PccChangedEventHandler(changePcc_PccChangedEvent1);
+            FrmStart.PccChangedEvent += new FrmStart.PccChangedEventHandler(changePcc_PccChangedEvent);
         }
 
         void client_ResponseRecived(object sender, HubAnswer response)
@@ -408,7 +408,7 @@ namespace CalnoVio.Gui.ConfigForms
         /// form as sender. Setting the text here raises TextChanged again, which passes the value
         /// on with this form as sender.
         /// </summary>
-        private void changePcc_PccChangedEvent1(object sender, string pcc)
+        private void changePcc_PccChangedEvent(object sender, string pcc)
         {
             if (sender != this)
             {

@@ -97,7 +97,7 @@ namespace CalnoVio.Gui.StatusForms
                 case "info2":
                     if (!response.error && response.message.IndexOf("Info2") > -1 && response.data["pcc"] == this.txtPanel.Text)
                     {
-                        dataInfoZegbeeToForm(response);
+                        dataInfoZigbeeToForm(response);
                         showMessageVisor(this.txtPanel.Text, "Consulta de Informacion Exitosa", this.txtMessageVisor, "INFO", pictureStatusButton);
                     }
                     else if (response.error && response.message.IndexOf(" info2 ") > -1)
@@ -441,7 +441,7 @@ namespace CalnoVio.Gui.StatusForms
                 delegate
             {
                 //Se almacenan los precios de los productos en una lista y luego se asignan a los productos por manguera
-                string[] Lprices = new string[9]
+                string[] prices = new string[9]
                 {
                     Convert.ToInt32(response.data["price1"]).ToString(),
                     Convert.ToInt32(response.data["price2"]).ToString(),
@@ -465,7 +465,7 @@ namespace CalnoVio.Gui.StatusForms
                         // and price9 to code 8. For example, a row showing "Diesel" maps to code 3
                         // and gets price4. The lookup goes through the display name, so
                         // GetProductCode and GetProductName must stay exact inverses.
-                        lvProduct.Items[i].SubItems[5].Text = cprice == "" ? "" : Lprices[Convert.ToInt32(cprice)];
+                        lvProduct.Items[i].SubItems[5].Text = cprice == "" ? "" : prices[Convert.ToInt32(cprice)];
                     }
                     lvProduct.EndUpdate();
                 }
@@ -475,7 +475,7 @@ namespace CalnoVio.Gui.StatusForms
         /// Actualiza el formulario con la respuesta del Panel para la consulta de informacion del inalambrico
         /// </summary>
         /// <param name="response"></param>
-        private void dataInfoZegbeeToForm(HubAnswer response)
+        private void dataInfoZigbeeToForm(HubAnswer response)
         {
             HelperControls.UIThread(txtMessageVisor,
             delegate
