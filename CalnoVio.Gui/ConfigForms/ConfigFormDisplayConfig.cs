@@ -161,7 +161,7 @@ namespace CalnoVio.Gui.ConfigForms
                 // The request runs on a separate thread so the form stays responsive while waiting
                 // for the hub. The control values are read when this thread runs, not at the
                 // click.
-                ThreadStart t = () =>
+                ThreadStart sendRequest = () =>
                 {
                     lock (client)
                     {
@@ -188,8 +188,8 @@ namespace CalnoVio.Gui.ConfigForms
                         catch (Exception) { showMessageVisor("", "Ocurrió un error tratando de Configurar la Pantalla", txtMessageVisor, "ERROR", pictureStatusButton); }
                     }
                 };
-                Thread p = new Thread(t);
-                p.Start();
+                Thread thread = new Thread(sendRequest);
+                thread.Start();
 
             }
 

@@ -154,14 +154,14 @@ namespace CalnoVio.Gui.StatusForms
                             // The sub-items follow the column order Cara, Estado Cara, Manguera,
                             // Mang. en Uso, Producto, Precios. The blank cells are filled later by
                             // the status and price handlers.
-                            ListViewItem aux = new ListViewItem((i + 1).ToString());
-                            aux.SubItems.Add("");
-                            aux.SubItems.Add((j + 1).ToString());
-                            aux.SubItems.Add("");
-                            aux.SubItems.Add(GetProductName(arrayPxm[pos].ToString()));
-                            aux.SubItems.Add("");
+                            ListViewItem item = new ListViewItem((i + 1).ToString());
+                            item.SubItems.Add("");
+                            item.SubItems.Add((j + 1).ToString());
+                            item.SubItems.Add("");
+                            item.SubItems.Add(GetProductName(arrayPxm[pos].ToString()));
+                            item.SubItems.Add("");
                             pos++;
-                            lvProduct.Items.Add(aux);
+                            lvProduct.Items.Add(item);
                         }
                         // New-format strings reserve four slots per face, so this skips the slots
                         // of unused hoses. With NHoses = 2, face 1 reads positions 0 and 1, then
@@ -181,17 +181,17 @@ namespace CalnoVio.Gui.StatusForms
                     {
                         for (int j = 0; j < NHoses; j++)
                         {
-                            ListViewItem aux = new ListViewItem((i + 1).ToString());
-                            aux.SubItems.Add("");
-                            aux.SubItems.Add((j + 1).ToString());
-                            aux.SubItems.Add("");
+                            ListViewItem item = new ListViewItem((i + 1).ToString());
+                            item.SubItems.Add("");
+                            item.SubItems.Add((j + 1).ToString());
+                            item.SubItems.Add("");
                             // Old-format strings start with the 'M' marker, so product codes are
                             // read one position later and follow each other with no per-face
                             // padding. With 2 faces and 2 hoses, positions 1 to 4 are read.
-                            aux.SubItems.Add(GetProductName(arrayPxm[pos+1].ToString()));
-                            aux.SubItems.Add("");
+                            item.SubItems.Add(GetProductName(arrayPxm[pos+1].ToString()));
+                            item.SubItems.Add("");
                             pos++;
-                            lvProduct.Items.Add(aux);
+                            lvProduct.Items.Add(item);
                         }
                     }
                 }
