@@ -3,7 +3,6 @@ using System.Net;
 using System.IO;
 using System.Text;
 using System.Diagnostics;
-using System.Threading;
 using NLog;
 
 namespace ZigbeeLib.AlneDex
