@@ -135,10 +135,10 @@ namespace CalnoVio.Gui.ConfigForms
             }
             
             // Builds one digit per screen in grid row order. For example, Regular, Diesel and
-            // Extra give "037". The grid has one row per screen.
+            // Extra give "037". The grid has one row per screen until a send clears it.
             for (int i= 0; i < nDisplay.Value; i++)
             {
-                if (dgDisplayProducts.Rows[i].Cells[1].Value != null)
+                if (i < dgDisplayProducts.Rows.Count && dgDisplayProducts.Rows[i].Cells[1].Value != null)
                 {
                     DisplayProduct += GetProductCode(dgDisplayProducts.Rows[i].Cells[1].Value.ToString()) + "";
                 }

@@ -387,8 +387,9 @@ namespace CalnoVio.Gui.ConfigForms
                 for (int j = 0; j < NHoses; j++)
                 {
                     // Cells[2] is the "Productos" column, the third column added in
-                    // InitializeComponent; loadProducts leaves a hose without product as "".
-                    if (Convert.ToString(dGProdxHosexFace.Rows[ind].Cells[2].Value) != "")
+                    // InitializeComponent; loadProducts leaves a hose without product as "", and
+                    // a hose whose row was cleared has none either.
+                    if (ind < dGProdxHosexFace.Rows.Count && Convert.ToString(dGProdxHosexFace.Rows[ind].Cells[2].Value) != "")
                     {
                         Pxm1 = Pxm1 + (GetProductCode(dGProdxHosexFace.Rows[ind].Cells[2].Value.ToString()));
                         ind++;

@@ -118,15 +118,20 @@ namespace CalnoVio.Tests
         public void ProductsPanelAsksForAProductOnEachHoseBeforeSending()
         {
             VConfigForm products = Panel("ConfigFormPccProducts");
-            string shown = OnUi(() =>
+            string[] shown = OnUi(() =>
             {
                 window.Value.UserProfile = "soporte";
                 products.Button.PerformClick();
                 ((Button)products.Controls.Find("btnSaveProdxHoses", true)[0]).PerformClick();
+                string fresh = products.Controls.Find("txtMessageVisor", true)[0].Text;
+                products.Controls.Find("txtMessageVisor", true)[0].Text = "";
+                // Cancelar empties the grid but keeps the counts.
+                ((Button)products.Controls.Find("btnCancelHoses", true)[0]).PerformClick();
+                ((Button)products.Controls.Find("btnSaveProdxHoses", true)[0]).PerformClick();
                 Auth.factory().LogOut();
-                return products.Controls.Find("txtMessageVisor", true)[0].Text;
+                return new[] { fresh, products.Controls.Find("txtMessageVisor", true)[0].Text };
             });
-            Assert.Contains("seleccione un Producto en cada manguera", shown);
+            Assert.All(shown, text => Assert.Contains("seleccione un Producto en cada manguera", text));
         }
 
         [Fact]

@@ -409,6 +409,9 @@ namespace CalnoVio.Tests
                 return true;
             });
             Assert.True(GuiTests.WaitFor(() => GuiTests.OnUi(() => visor.Text).Contains("DPU001 fue configurada correctamente")), GuiTests.OnUi(() => visor.Text));
+            // The answer cleared the grid: a second press asks for the products again.
+            GuiTests.OnUi(() => { ((System.Windows.Forms.Button)display.Controls.Find("btnConfigDisplay", true)[0]).PerformClick(); return true; });
+            Assert.Contains("Debe escoger los productos que desea configurar", GuiTests.OnUi(() => visor.Text));
             GuiTests.OnUi(() => { Auth.factory().LogOut(); return true; });
             Assert.Contains("display 1;1;5;0;8;1;7", service.Device("show DPU001", "display"));
         }
