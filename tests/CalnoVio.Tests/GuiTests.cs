@@ -50,6 +50,13 @@ namespace CalnoVio.Tests
             ui.Start();
             shown.WaitOne();
             if (form == null) throw new InvalidOperationException("The main window did not start", failure);
+            // The window's thread ends before the runner unloads this domain: a thread stopped
+            // there inside Xlib keeps its lock, and the unload's finalizers wait on it for good.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                form.BeginInvoke((Action)Application.ExitThread);
+                ui.Join(10000);
+            };
             return form;
         });
 
