@@ -682,6 +682,7 @@ namespace ZigbeeLib.IaIntegSqlite
         /// <summary>
         /// Opens the connection if needed and replaces _command on every call. An SQLiteException
         /// goes on to the caller, which tells a repeated row (constraint) from other failures.
+        /// Each call runs the command it built, even when the purge timer replaces _command meanwhile.
         /// </summary>
         private int Execute(String sql, params SQLiteParameter[] parameters)
         {
@@ -689,9 +690,9 @@ namespace ZigbeeLib.IaIntegSqlite
             {
                 _connection.Open();
             }
-            _command = new SQLiteCommand(sql, _connection);
-            if (parameters != null && parameters.Length > 0) _command.Parameters.AddRange(parameters);
-            return _command.ExecuteNonQuery();
+            SQLiteCommand command = _command = new SQLiteCommand(sql, _connection);
+            if (parameters != null && parameters.Length > 0) command.Parameters.AddRange(parameters);
+            return command.ExecuteNonQuery();
         }
 
         #endregion

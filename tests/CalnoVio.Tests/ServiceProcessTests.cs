@@ -279,6 +279,8 @@ namespace CalnoVio.Tests
             finally
             {
                 GuiTests.OnUi(() => { Auth.factory().LogOut(); return true; });
+                // The send's 30 s watchdog would open its message box in a later test or while the run ends
+                GuiTests.Field<System.Timers.Timer>(formats, "StopTimerCheckSendFormatStatus").Stop();
             }
             Assert.Equal("Total @valor@", File.ReadAllLines(Path.Combine(service.Mail, "factura-PCC011.txt"))[2]);
         }
