@@ -214,6 +214,8 @@ namespace CalnoVio.Tests
         {
             string logs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs");
             Directory.CreateDirectory(logs);
+            // The library tests log here too, under the day they run
+            foreach (string earlier in Directory.GetFiles(logs, "norrorix*")) File.Delete(earlier);
             File.WriteAllLines(Path.Combine(logs, "norrorix-2026-12-13.log"), new[] {
                 "2026-12-13 10:00:00.0000|INFO|LocalDb|Venta con recibo 1 de PCC001 procesada en Sqlite",
                 "2026-12-13 10:00:01.0000|WARN|LocalDb|No se encontro el chip FFFF en Sqlite",
