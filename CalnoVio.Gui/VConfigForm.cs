@@ -122,7 +122,9 @@ namespace CalnoVio.Gui {
 
         public void clearControlsForNewRequest(object sender, EventArgs e = null) {
             // The sender must be a Control or the cast throws. The optional EventArgs lets this
-            // method be wired directly as an event handler.
+            // method be wired directly as an event handler. A request thread's call runs on the UI
+            // thread, which may be painting these controls meanwhile.
+            if (InvokeRequired) { HelperControls.UIThread(this, () => clearControlsForNewRequest(sender, e)); return; }
             Control con = (Control)sender;
             foreach (Control c in con.Controls) {
                 if (c is PictureBox) ((PictureBox)c).Image = null;
